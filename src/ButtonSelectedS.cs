@@ -2,7 +2,6 @@ using GameEngine.CoreNS;
 using GameEngine.ContentNS;
 using GameEngine.InputNS;
 using GameEngine.LNS;
-using GameEngine.OurMathNS;
 using GameEngine.RendererNS;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;

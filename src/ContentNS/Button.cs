@@ -3,7 +3,6 @@ using System.Linq;
 using GameEngine.CoreNS;
 using GameEngine.InputNS;
 using GameEngine.LNS;
-using GameEngine.OurMathNS;
 using GameEngine.RendererNS;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;

@@ -4,7 +4,6 @@ using GameEngine.CoreNS;
 using GameEngine.ContentNS;
 using GameEngine.InputNS;
 using GameEngine.LNS;
-using GameEngine.OurMathNS;
 using GameEngine.RendererNS;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
@@ -24,13 +23,21 @@ namespace GameEngine.ContentNS
         {
         }
 
+        /// <summary>
+        /// Hovering selects the button; a click or menu select while hovering triggers it in the
+        /// same frame.
+        /// </summary>
         public override void Update(Button button)
         {
-                    // Hovering alone selects; a click is only handled on the next Update, in the
-                    // selected state.
                     if (button.BoundingRectangle.Contains(InputManager.Instance.ExtendedMouse.Position))
                     {
                         button.ChangeState(ButtonSelectedS.Instance);
+
+                        if (InputManager.Instance.ExtendedMouse.LeftButton.IsPressed() == true ||
+                            PlayerOneInput.MenuSelect.IsPressed() == true)
+                        {
+                            button.TriggerSelection();
+                        }
 		            }
         }
         public static readonly ButtonUnselectedS Instance = new ButtonUnselectedS();

@@ -9,7 +9,6 @@ using GameEngine;
 using GameEngine.CoreNS;
 using GameEngine.RendererNS;
 using GameEngine.LNS;
-using GameEngine.OurMathNS;
 using GameEngine.FTYNS;
 
 

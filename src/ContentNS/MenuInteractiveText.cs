@@ -6,7 +6,6 @@ using GameEngine;
 using GameEngine.CoreNS;
 using GameEngine.RendererNS;
 using GameEngine.LNS;
-using GameEngine.OurMathNS;
 using GameEngine.InputNS;
 using Microsoft.Xna.Framework.Audio;
 using GameEngine.AudioNS;

@@ -1,5 +1,4 @@
 using GameEngine.MsgNS;
-using GameEngine.DispatcherNS;
 
 namespace GameEngine.CoreNS
 {

@@ -3,11 +3,9 @@ using Microsoft.Xna.Framework.Input;
 using GameEngine.FTYNS;
 using GameEngine.ScreenNS;
 using GameEngine.InputNS;
-using GameEngine.UtilityNS;
 using GameEngine.MsgNS;
 using GameEngine.ContentNS;
 using GameEngine.TimeNS;
-using GameEngine.GameStateNS;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Media;
 

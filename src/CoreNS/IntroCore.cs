@@ -45,8 +45,8 @@ namespace GameEngine.CoreNS
 
                 // The screen and the core are both moved out by their keys, which must match those
                 // used in the intro screen and in Initialize.
-                var msg1 = new MsgNS.MsgChangeScreenS("IntroScreen", ScreenNS.ScreenTransitionOutS.Instance);
-                var msg2 = new MsgNS.MsgChangeCoreS("IntroCore", CoreInactiveS.Instance);
+                var msg1 = new MsgNS.MsgChangeScreenS("IntroScreen", ScreenNS.ScreenTransitionOutS.Instance, 0);
+                var msg2 = new MsgNS.MsgChangeCoreS("IntroCore", CoreInactiveS.Instance, 0);
 
                 MsgNS.TriggerM.Instance.AddMsg(msg1);
                 MsgNS.TriggerM.Instance.AddMsg(msg2);

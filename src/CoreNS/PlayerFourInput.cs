@@ -10,9 +10,7 @@ using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
-using GameEngine.WidgetNS;
 using GameEngine.CoreNS;
-using GameEngine.GameObjectNS;
 
 #endregion
 

@@ -2,7 +2,6 @@ using GameEngine.FTYNS;
 using GameEngine.MsgNS;
 using GameEngine.ContentNS;
 using GameEngine.ScreenNS;
-using GameEngine.TextNS;
 using GameEngine.TimeNS;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;

@@ -1,6 +1,5 @@
 using GameEngine.TimeNS;
 using GameEngine.InputNS;
-using GameEngine.SoundNS;
 using GameEngine.ContentNS;
 using GameEngine.MsgNS;
 using GameEngine.LNS;
@@ -10,8 +9,9 @@ using Microsoft.Xna.Framework.Input;
 
 namespace GameEngine.CoreNS {
     /// <summary>
-    /// Every state hook is empty, so the state machine runs without effect apart from the key set
-    /// in Initialize.
+    /// Logic module for the round-number step, and the screen does the visible work. Every state
+    /// hook is empty, so the state machine runs without effect apart from the key set in
+    /// Initialize.
     /// </summary>
     public class RoundCore : Core {
         public RoundCore()
@@ -19,8 +19,7 @@ namespace GameEngine.CoreNS {
         }
 
         public override void Initialize() {
-            // The key identifies this core; other code that looks it up needs the exact same
-            // string.
+            // Key used by RoundScreen's messages and delete requests; the two must stay in sync.
             Key = "RoundCore";
         }
         public override void LoadContent() {

@@ -8,18 +8,11 @@ using GameEngine.CoreNS;
 using GameEngine.FTYNS;
 using GameEngine.MsgNS;
 using GameEngine.ScreenNS;
-using GameEngine.ItemNS;
 using GameEngine.ContentNS;
 using GameEngine.RendererNS;
-using GameEngine.SpawnNS;
-using GameEngine.OurMathNS;
 using GameEngine.LNS;
-using GameEngine.SensorNS;
 using GameEngine.TimeNS;
 using GameEngine.MathNS;
-using GameEngine.CollisionNS;
-using GameEngine.ViewNS;
-using GameEngine.EffectNS;
 using GameEngine.AudioNS;
 
 

@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework;
-using GameEngine.OurMathNS;
 using GameEngine.LNS;
 using GameEngine.TimeNS;
 using GameEngine.InputNS;

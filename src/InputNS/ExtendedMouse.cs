@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using GameEngine.MsgNS;
-using GameEngine.GameObjectNS;
 
 namespace GameEngine.InputNS
 {

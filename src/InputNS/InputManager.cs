@@ -1,11 +1,8 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using GameEngine.StorageNS;
-using GameEngine.GameStateNS;
 using GameEngine.ScreenNS;
 using GameEngine.FTYNS;
 using GameEngine.InputNS;
-using GameEngine.SingletonNS;
 namespace GameEngine.InputNS
 {
     /// <summary>

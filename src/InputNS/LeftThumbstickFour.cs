@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using GameEngine.MsgNS;
-using GameEngine.GameObjectNS;
 
 namespace GameEngine.InputNS
 {

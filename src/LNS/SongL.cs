@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using GameEngine.MsgNS;
-using GameEngine.GameObjectNS;
 using GameEngine.LNS;
 using Microsoft.Xna.Framework.Media;
 using GameEngine.ContentNS;

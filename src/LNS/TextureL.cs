@@ -17,6 +17,7 @@ namespace GameEngine.LNS
         private Texture2D rectangle;
         private Texture2D logoAuraDivertissementtx;
         private Texture2D logoAuraEntertainmenttx;
+        private Texture2D logoDradaNextx;
         private Texture2D gameScreenBackground;
         private Texture2D loadingScreenBackground;
         private Texture2D mainMenuScreenBackground;
@@ -76,6 +77,12 @@ namespace GameEngine.LNS
         {
             get { return logoAuraEntertainmenttx; }
             internal set { logoAuraEntertainmenttx = value; }
+        }
+
+        public Texture2D LogoDradaNex
+        {
+            get { return logoDradaNextx; }
+            internal set { logoDradaNextx = value; }
         }
 
         public Texture2D GameScreenBackground
@@ -178,6 +185,7 @@ namespace GameEngine.LNS
             Rectangle = ContentP.Instance.Sprite("Rectangle");
             LogoAuraDivertissement = ContentP.Instance.Sprite("Logo Aura Divertissement");
             LogoAuraEntertainment = ContentP.Instance.Sprite("Logo Aura Entertainment");
+            LogoDradaNex = ContentP.Instance.Sprite("Logo DradaNex");
             GameScreenBackground = ContentP.Instance.BackgroundSprite("GameScreen Background");
             LoadingScreenBackground = ContentP.Instance.BackgroundSprite("LoadingScreen Background");
             // NewGameSettingScreenBackground is never assigned here, so it stays null unless

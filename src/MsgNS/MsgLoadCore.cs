@@ -1,11 +1,8 @@
 #region Using Directives
 
 using GameEngine.CoreNS;
-using GameEngine.GameNS;
 using GameEngine.InputNS;
 using GameEngine.RendererNS;
-using GameEngine.TweeningNS;
-using GameEngine.ParticlesNS;
 
 #endregion // Using Directives
 

@@ -2,11 +2,8 @@
 
 using System;
 using GameEngine.CoreNS;
-using GameEngine.GameNS;
 using GameEngine.InputNS;
 using GameEngine.RendererNS;
-using GameEngine.TweeningNS;
-using GameEngine.ParticlesNS;
 
 
 #endregion // Using Directives

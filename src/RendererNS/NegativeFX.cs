@@ -1,5 +1,3 @@
-using GameEngine.ViewNS;
-using GameEngine.OurMathNS;
 using GameEngine.RendererNS;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;

@@ -1,4 +1,3 @@
-using GameEngine.TextureNS;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using GameEngine.ContentNS;

@@ -2,10 +2,7 @@ using GameEngine.ContentNS;
 using GameEngine.CoreNS;
 using GameEngine.FTYNS;
 using GameEngine.InputNS;
-using GameEngine.ObjectNS;
-using GameEngine.ObjectNS.TextExtensionNS;
 using GameEngine.RendererNS;
-using GameEngine.SpeakerNS;
 using GameEngine.TimeNS;
 using Microsoft.Xna.Framework;
 
@@ -64,7 +61,7 @@ namespace GameEngine.ScreenNS
         {
             // The core is activated through a queued message, not directly, so it runs on a later
             // dispatch rather than inside this call.
-            var msg = new MsgNS.MsgChangeCoreS(CoreKey, CoreActiveS.Instance);
+            var msg = new MsgNS.MsgChangeCoreS(CoreKey, CoreActiveS.Instance, 0);
 
             MsgNS.TriggerM.Instance.AddMsg(msg);
         }
@@ -331,12 +328,12 @@ namespace GameEngine.ScreenNS
             // goes on to whatever NextScreenToShow names.
             ScreenM.Instance.NextScreenToShow = "HowToPlayScreen";
             ScreenM.Instance.NextScreenToShowState = ScreenTransitionInS.Instance;
-            var msg1 = new MsgNS.MsgAddScreen(ScreenFTY.Instance.LoadingScreen());
+            var msg1 = new MsgNS.MsgAddScreen(ScreenFTY.Instance.LoadingScreen(), 0);
             MsgNS.TriggerM.Instance.AddMsg(msg1);
 
             // The core is deleted through the queue, after this screen is done with it. Core must
             // not be read after this.
-            var msg2 = new MsgNS.MsgDeleteCore(CoreKey);
+            var msg2 = new MsgNS.MsgDeleteCore(CoreKey, 0);
             MsgNS.TriggerM.Instance.AddMsg(msg2);
             base.ExitTransitionOutState();
         }

@@ -1,7 +1,5 @@
 using Microsoft.Xna.Framework;
-using GameEngine.TextureNS;
 using GameEngine.ContentNS;
-using GameEngine.MapNS;
 using GameEngine.InputNS;
 using GameEngine.RendererNS;
 using GameEngine.FTYNS;

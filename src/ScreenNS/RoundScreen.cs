@@ -1,7 +1,6 @@
 using System;
 using Microsoft.Xna.Framework.Graphics;
 using GameEngine.CoreNS;
-using GameEngine.GameObjectNS;
 using GameEngine.RendererNS;
 using GameEngine.MsgNS;
 using GameEngine.ContentNS;

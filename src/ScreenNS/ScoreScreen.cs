@@ -2,7 +2,6 @@ using GameEngine.ContentNS;
 using GameEngine.CoreNS;
 using GameEngine.DictionaryNS;
 using GameEngine.GeomNS;
-using GameEngine.LanguageNS;
 using GameEngine.MsgNS;
 using GameEngine.RendererNS;
 

@@ -122,7 +122,7 @@ namespace GameEngine.ScreenNS
             MsgNS.TriggerM.Instance.RegisterActionOnMsg(typeof(MsgNS.MsgChangeScreenS), HandleMsgChangeScreenState);    
 
             // Initial Screens
-            MsgNS.TriggerM.Instance.AddMsg(new MsgNS.MsgAddScreen(ScreenFTY.Instance.InitialScreen()));
+            MsgNS.TriggerM.Instance.AddMsg(new MsgNS.MsgAddScreen(ScreenFTY.Instance.InitialScreen(), 0));
 
             // start screen
             NextScreenToShow = ""; 
