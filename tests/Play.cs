@@ -155,5 +155,44 @@ namespace GameEngine.Tests
             while (options.CurrentIndexY > row) Press(Keys.Up);
             while (options.CurrentIndexY < row) Press(Keys.Down);
         }
+
+        /// <summary>
+        /// From the main menu, starts a game on the options as they come (player one joins when
+        /// asked, and the set is picked with Right) and waits for the how-to-play pages.
+        /// </summary>
+        public static GameCore StartGame(bool join = false, int setIndex = 0)
+        {
+            NewGameSettingCore options = Options();
+            if (join) Press(Keys.Enter);
+            Row(options, NewGameSettingCore.MenuYIndex.Set);
+            while (options.SetIndex < setIndex) Press(Keys.Right);
+            Row(options, NewGameSettingCore.MenuYIndex.Start);
+            // A is a select key that does not make player one join.
+            Press(Keys.A);
+            Until(() => Shown("HowToPlayScreen") && Active("HowToPlayCore"));
+            return (GameCore)Core("GameCore");
+        }
+
+        /// <summary>From the how-to-play pages to the round screen.</summary>
+        public static RoundScreen ToRound()
+        {
+            Press(Keys.A, Keys.A);
+            Until(() => Shown("RoundScreen"));
+            return (RoundScreen)Screen("RoundScreen");
+        }
+
+        /// <summary>From the round screen to a running round.</summary>
+        public static void ToGame()
+        {
+            Press(Keys.A);
+            Until(() => Shown("GameScreen") && Active("GameCore"));
+        }
+
+        /// <summary>Opens the pause popup with Enter and quits to the main menu with X.</summary>
+        public static void QuitByPopup()
+        {
+            Press(Keys.Enter, Keys.X);
+            AtMainMenu();
+        }
     }
 }

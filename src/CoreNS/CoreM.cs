@@ -3,6 +3,7 @@ using GameEngine.MsgNS;
 using Microsoft.Xna.Framework;
 using GameEngine.FTYNS;
 using GameEngine.CoreNS;
+using GameEngine.TimeNS;
 
 namespace GameEngine.CoreNS
 {
@@ -107,7 +108,7 @@ namespace GameEngine.CoreNS
         private void ResendMsg(Msg msg)
         {
             // Delays the retry so the loader can register the core before the message comes back.
-            msg.DipatchTimeInMiliseconds = TriggerM.ResendDelayInMilliseconds;
+            msg.DipatchTimeInMiliseconds = (int)Time.Instance.TotalElapsedTime.TotalMilliseconds + TriggerM.ResendDelayInMilliseconds;
             msg.HandlingCount += 1;
             TriggerM.Instance.AddMsg(msg);
         }

@@ -169,7 +169,7 @@ namespace GameEngine.ScreenNS
         {
             // A resent message reuses the same object, so HandlingCount grows with each attempt
             // until the limit is hit.
-            msg.DipatchTimeInMiliseconds = TriggerM.ResendDelayInMilliseconds;
+            msg.DipatchTimeInMiliseconds = (int)TimeNS.Time.Instance.TotalElapsedTime.TotalMilliseconds + TriggerM.ResendDelayInMilliseconds;
             msg.HandlingCount++;
             TriggerM.Instance.AddMsg(msg);
         }
