@@ -76,30 +76,15 @@ public class WriteEffects : Task
         }
         w.Write((byte)0);
 
-        // Parameters: Percentage (a float, 1 by default) before the sprite texture.
+        // Parameters: Percentage (a scalar float, 1 by default) before the sprite texture (an
+        // object of type Texture2D).
         w.Write(percentage ? 2 : 1);
         if (percentage)
         {
-            w.Write((byte)0);
-            w.Write((byte)3);
-            w.Write("Percentage");
-            w.Write("");
-            w.Write(0);
-            w.Write((byte)1);
-            w.Write((byte)1);
-            w.Write(0);
-            w.Write(0);
+            Parameter(w, 0, 3, "Percentage", 1);
             w.Write(1f);
         }
-        w.Write((byte)3);
-        w.Write((byte)7);
-        w.Write("Texture");
-        w.Write("");
-        w.Write(0);
-        w.Write((byte)0);
-        w.Write((byte)0);
-        w.Write(0);
-        w.Write(0);
+        Parameter(w, 3, 7, "Texture", 0);
 
         // One technique, one pass: SpriteBatch's vertex shader (-1) and pixel shader 0.
         w.Write(1);
@@ -136,5 +121,22 @@ public class WriteEffects : Task
         byte[] size = System.BitConverter.GetBytes(file.Length);
         System.Array.Copy(size, 0, file, 6, 4);
         File.WriteAllBytes(Path.Combine(OutputDir, name + ".xnb"), file);
+    }
+
+    /// <summary>
+    /// A parameter's class, type, name, empty semantic, no annotations, its rows and columns, no
+    /// elements and no struct members; a float's value follows.
+    /// </summary>
+    static void Parameter(BinaryWriter w, byte parameterClass, byte type, string name, byte size)
+    {
+        w.Write(parameterClass);
+        w.Write(type);
+        w.Write(name);
+        w.Write("");
+        w.Write(0);
+        w.Write(size);
+        w.Write(size);
+        w.Write(0);
+        w.Write(0);
     }
 }
