@@ -140,12 +140,7 @@ namespace GameEngine.Tests
                     Play.ToGame();
                     Play.Press((Keys)Enum.Parse(typeof(Keys), game.CurrentRound.GoodAnswer.ToString()));
                     int before = game.PlayerOneScore;
-                    Play.Hold(Keys.L, true);
-                    Play.Hold(Keys.R, true);
-                    Play.Until(() => Play.Shown("ScoreScreen") && Play.Active("ScoreCore"));
-                    Play.Hold(Keys.L, false);
-                    Play.Hold(Keys.R, false);
-                    var score = (ScoreCore)Play.Core("ScoreCore");
+                    ScoreCore score = Play.EndRoundOnceAnswered();
                     Play.Wait(1000);
                     Assert.Equal(before + 3, game.PlayerOneScore);
                     Play.Until(() => score.Player1PointEarned == 0);
@@ -178,12 +173,7 @@ namespace GameEngine.Tests
             Play.ToRound();
             Play.ToGame();
             Play.Press(Keys.B);
-            Play.Hold(Keys.L, true);
-            Play.Hold(Keys.R, true);
-            Play.Until(() => Play.Active("ScoreCore"));
-            Play.Hold(Keys.L, false);
-            Play.Hold(Keys.R, false);
-            var score = (ScoreCore)Play.Core("ScoreCore");
+            ScoreCore score = Play.EndRoundOnceAnswered();
             score.Player1PointEarned = score.Player2PointEarned = score.Player3PointEarned = score.Player4PointEarned = 0;
             game.PlayerOneScore = 10;
             game.PlayerTwoScore = 30;

@@ -188,6 +188,19 @@ namespace GameEngine.Tests
             Until(() => Shown("GameScreen") && Active("GameCore"));
         }
 
+        /// <summary>
+        /// Holds L and R, which end a round once everybody has answered, until the score core runs.
+        /// </summary>
+        public static ScoreCore EndRoundOnceAnswered()
+        {
+            Hold(Keys.L, true);
+            Hold(Keys.R, true);
+            Until(() => Shown("ScoreScreen") && Active("ScoreCore"));
+            Hold(Keys.L, false);
+            Hold(Keys.R, false);
+            return (ScoreCore)Core("ScoreCore");
+        }
+
         /// <summary>Opens the pause popup with Enter and quits to the main menu with X.</summary>
         public static void QuitByPopup()
         {

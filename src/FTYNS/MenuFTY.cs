@@ -31,16 +31,7 @@ namespace GameEngine.FTYNS
         /// </summary>
         public MenuInteractiveText TitleMenu()
         {
-            if (!Setting.Instance.IsTrialMode)
-            {
-                return TitleMenuNormal();
-            }
-            MenuInteractiveText menu = NewTitleMenu();
-            AddEntry(menu, "New Game", NewGameEvent);
-            AddEntry(menu, "Credits", CreditEvent);
-            AddEntry(menu, "Buy Full Game", BuyEntryEvent);
-            AddEntry(menu, "Exit", ExitEvent);
-            return menu;
+            return TitleMenu(Setting.Instance.IsTrialMode);
         }
 
         /// <summary>
@@ -48,11 +39,7 @@ namespace GameEngine.FTYNS
         /// </summary>
         public MenuInteractiveText TitleMenuNormal()
         {
-            MenuInteractiveText menu = NewTitleMenu();
-            AddEntry(menu, "New Game", NewGameEvent);
-            AddEntry(menu, "Credits", CreditEvent);
-            AddEntry(menu, "Exit", ExitEvent);
-            return menu;
+            return TitleMenu(false);
         }
 
         public void BuyEvent(object sender, EventArgs e)
@@ -60,12 +47,19 @@ namespace GameEngine.FTYNS
             Guide.ShowMarketplace(buyingPlayer);
         }
 
-        private MenuInteractiveText NewTitleMenu()
+        private MenuInteractiveText TitleMenu(bool withBuyEntry)
         {
             MenuInteractiveText menu = new MenuInteractiveText();
             menu.Font = FontL.Instance.Arial30;
             menu.Position = new Point(ScreenM.LowResolutionScreenBounds.Center.X - 100, ScreenM.LowResolutionScreenBounds.Center.Y + 40);
             menu.EntryOffset = new Vector2(0, 25);
+            AddEntry(menu, "New Game", NewGameEvent);
+            AddEntry(menu, "Credits", CreditEvent);
+            if (withBuyEntry)
+            {
+                AddEntry(menu, "Buy Full Game", BuyEntryEvent);
+            }
+            AddEntry(menu, "Exit", ExitEvent);
             return menu;
         }
 
