@@ -1,10 +1,12 @@
 using System;
 using System.IO;
+using System.Linq;
 using GameEngine.ContentNS;
 using GameEngine.CoreNS;
 using GameEngine.MsgNS;
 using GameEngine.ScreenNS;
 using GameEngine.XML;
+using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
@@ -85,6 +87,25 @@ namespace GameEngine.Tests
         }
 
         [Fact]
+        public void NewGameOptions_TheRandomSetIsPlayedWhereverItStands()
+        {
+            Guide.IsTrialMode = false;
+            try
+            {
+                Play.AtMainMenu();
+                Sets.Instance.Add(new Set(Sets.Instance.GetSet(1)) { Name = "After Random" });
+                GameCore game = Play.StartGame(setIndex: 2);
+                Assert.Equal("Random", game.CurrentSet.Name);
+                Guide.IsTrialMode = true;
+                Play.QuitByPopup();
+            }
+            finally
+            {
+                Guide.IsTrialMode = true;
+            }
+        }
+
+        [Fact]
         public void HowToPlay_TheSecondAGoesToTheRoundAndXOnItsPopupToTheMenu()
         {
             Play.StartGame();
@@ -135,9 +156,12 @@ namespace GameEngine.Tests
             {
                 GameCore game = Play.StartGame(join: true, setIndex: 1);
                 Play.ToRound();
+                SoundEffectInstance played = game.CurrentSoundEffectInstance;
                 for (int round = 0; round < Setting.Instance.NumberOfRound; round++)
                 {
                     Play.ToGame();
+                    Assert.True(played.IsDisposed);
+                    played = game.CurrentSoundEffectInstance;
                     Play.Press((Keys)Enum.Parse(typeof(Keys), game.CurrentRound.GoodAnswer.ToString()));
                     int before = game.PlayerOneScore;
                     ScoreCore score = Play.EndRoundOnceAnswered();
@@ -195,6 +219,15 @@ namespace GameEngine.Tests
         [Fact]
         public void Sets_AreReadFromSetsXmlKeepTheirRightAnswersAndGainTheRandomSet()
         {
+            File.WriteAllText("Content/XML/Compact.xml", "<Sets><Set><Name>Compact</Name><Round><Sound>Dog</Sound><GoodChoice>1</GoodChoice>"
+                + "<FrameA>Cat</FrameA><FrameB>Dog</FrameB><FrameX>Bird</FrameX><FrameY>Rain</FrameY></Round><PushRound/><PushSet/></Set></Sets>");
+            new XMLReaderF("Compact.xml").LoadSets();
+            File.Delete("Content/XML/Compact.xml");
+            Assert.Equal("Compact", Sets.Instance.GetSet(0).Name);
+            GameRound compact = Sets.Instance.GetSet(0).GetRound(0);
+            Assert.Equal(new[] { "Bird", "Cat", "Dog", "Rain" }, new[] { compact.ImageA, compact.ImageB, compact.ImageX, compact.ImageY }.OrderBy(name => name));
+            Assert.Equal("Dog", compact.GetGoodAnswer());
+
             new XMLReaderF("Sets.xml").LoadSets();
             Assert.Equal(3, Sets.Instance.Count());
             Set first = Sets.Instance.GetSet(0);

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using GameEngine.ContentNS;
 using GameEngine.CoreNS;
@@ -124,6 +125,14 @@ namespace GameEngine.Tests
                 Assert.Equal(4, pictures.Distinct().Count());
                 Assert.Equal(round.SoundEffect, round.GetGoodAnswer());
             }
+
+            var twoSounds = new Set();
+            twoSounds.Add(new GameRound { SoundEffect = "Dog" });
+            twoSounds.Add(new GameRound { SoundEffect = "Cat" });
+            var few = new Sets();
+            few.Add(twoSounds);
+            Assert.All(few.CreateRandomSet(3).RoundList, round => Assert.Subset(new HashSet<string> { "Dog", "Cat" }, new HashSet<string> { round.ImageA, round.ImageB, round.ImageX, round.ImageY }));
+            Assert.Equal(0, new Sets().CreateRandomSet(3).Count());
         }
 
         [Fact]

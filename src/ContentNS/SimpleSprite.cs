@@ -44,7 +44,7 @@ namespace GameEngine.ContentNS {
             this.Rotation = simpleSprite.Rotation;
             this.Appearance.Texture = simpleSprite.Appearance.Texture;
             this.BoundingRectangle = new ExtendedRectangle();
-            this.Scale = 1.0f;
+            this.Scale = simpleSprite.Scale;
         }
     }
 }

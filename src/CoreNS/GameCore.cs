@@ -266,6 +266,7 @@ namespace GameEngine.CoreNS {
             // Looks the round up by CurrentRoundIndex, so the index must be set for the new round
             // before EnterActiveState runs.
             CurrentSoundEffect = ContentP.Instance.GameSoundEffect(CurrentSet.GetRound(CurrentRoundIndex).SoundEffect);
+            CurrentSoundEffectInstance.Dispose();
             CurrentSoundEffectInstance = CurrentSoundEffect.CreateInstance();
             CurrentSoundEffectInstance.IsLooped = true;
             CurrentSoundEffectInstance.Play();

@@ -110,10 +110,10 @@ namespace GameEngine.CoreNS
                 if (Player1234Input.A.IsPressed())
                 {
                     goToMain = false;
-                    // Counts A presses and caps the count at 2, so Continue fires its load exactly
+                    // Counts A presses and caps the count at 3, so Continue fires its load exactly
                     // on the second press; later presses do nothing.
                     numberAPressed++;
-                    if (numberAPressed > 2) numberAPressed = 2;
+                    if (numberAPressed > 3) numberAPressed = 3;
                     Continue();
                 }
                 if (Player1234Input.Start.IsPressed())

@@ -415,11 +415,12 @@ namespace GameEngine.CoreNS
             #region - MANAGE RANDOM SET BEFORE IT IS CREATED -
             Set set = Sets.Instance.GetSet(SetIndex);
             // The Random set is replaced by a fresh one with 50 entries on every start. Because
-            // the new set is added at the end, it is looked up again by SetIndex below.
+            // the new set is added at the end, SetIndex is moved there before it is looked up below.
             if (set.Name == "Random")
             {
                 Sets.Instance.Remove(set);
                 Sets.Instance.Add(Sets.Instance.CreateRandomSet(50));
+                SetIndex = Sets.Instance.Count() - 1;
             }
 #endregion
             #region - SET THE HOW TO PLAY SCREEN AND CORE IN LOADER -

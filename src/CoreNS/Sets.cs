@@ -80,16 +80,16 @@ namespace GameEngine.CoreNS
 					}
 				}
 			}
-			for(int roundIndex=0; roundIndex < numberOfRounds; roundIndex++)
+			for(int roundIndex=0; roundIndex < numberOfRounds && allRounds.Count > 0; roundIndex++)
 			{
 				List<string> imagesCurrentInRound=new List<string>();
-				// The draw is retried until it gives a name not yet in this round, so fewer than
-				// four distinct names in the pool loops forever.
+				// The draw is retried until it gives a name not yet in this round; once the pool has
+				// no such name left (fewer than four in all), names repeat.
 				for(int choiceIndex=0; choiceIndex < 4; choiceIndex++)
 				{
 					string imageName="";
 					imageName=GetRandomString(allRounds, imageName);
-					while(imagesCurrentInRound.Contains(imageName))
+					while(imagesCurrentInRound.Contains(imageName) && imagesCurrentInRound.Count < allRounds.Count)
 					{
 						imageName=GetRandomString(allRounds, imageName);
 					}

@@ -67,12 +67,12 @@ namespace GameEngine.GeomNS
         }
 
         /// <summary>
-        /// Calling this with null throws from obj.GetType() instead of returning false; subclasses
-        /// of ExtendedCircle are never equal here because the type must match exactly.
+        /// Null is never equal; subclasses of ExtendedCircle are never equal here because the type
+        /// must match exactly.
         /// </summary>
         public override bool Equals(object obj)
         {
-            Type type = obj.GetType();
+            Type type = obj?.GetType();
             if (type == typeof(ExtendedCircle))
             {
                 ExtendedCircle rectangle = (ExtendedCircle)obj;
@@ -85,17 +85,18 @@ namespace GameEngine.GeomNS
         }
 
         /// <summary>
-        /// Both operators dereference their arguments, so comparing with null throws instead of
-        /// returning a result.
+        /// A null operand equals only another null.
         /// </summary>
         public static bool operator !=(ExtendedCircle a, ExtendedCircle b)
         {
+            if (a is null || b is null) { return !(a is null && b is null); }
             if (a.Center != b.Center || a.Radius != b.Radius) { return true; }
             else {return false;}
         }
 
         public static bool operator ==(ExtendedCircle a, ExtendedCircle b)
         {
+            if (a is null || b is null) { return a is null && b is null; }
             if (a.Center == b.Center && a.Radius == b.Radius) { return true; }
             else { return false; }
         }
@@ -180,13 +181,13 @@ namespace GameEngine.GeomNS
 
         /// <summary>
         /// Clamps the centre onto the rectangle to find its nearest point, then compares that
-        /// distance with the radius.
+        /// distance with the radius; a centre inside the rectangle is its own nearest point.
         /// </summary>
         public override bool Intersects(Rectangle rectangle)
         {
             Vector2 closestPoint = new Vector2(MathHelper.Clamp(Center.X, rectangle.Left, rectangle.Right), MathHelper.Clamp(Center.Y, rectangle.Top, rectangle.Bottom));
             Vector2 distanceVector = new Vector2(this.Center.X - closestPoint.X, this.Center.Y - closestPoint.Y);
-            if (distanceVector.Length() > 0 && distanceVector.Length() < Radius)
+            if (distanceVector.Length() < Radius)
             {
                 return true;
             }

@@ -42,8 +42,8 @@ namespace GameEngine.TimeNS
         }
 
         /// <summary>
-        /// Rounds up to whole seconds for display: 2500 ms remaining gives 1 + 2 = 3, and 0 or less
-        /// gives 0.
+        /// Rounds up to whole seconds for display: 2500 ms remaining gives 3, 2000 ms gives 2, and 0
+        /// or less gives 0.
         /// </summary>
         public double RemainingTimeToWaitSeconds
         {
@@ -52,7 +52,7 @@ namespace GameEngine.TimeNS
                 double time = 0;
                 if(0 < RemainingTimeToWaitInMilliseconds)
                 {
-                    time = 1 + (int)(RemainingTimeToWaitInMilliseconds) / 1000;
+                    time = System.Math.Ceiling(RemainingTimeToWaitInMilliseconds / 1000);
                 }    
 
                 return time;

@@ -29,7 +29,7 @@ namespace GameEngine.XML
             path = "Content/XML/";
             XMLFileToRead = file;
             path += file;
-            // The reader is created here and kept open; LoadSets consumes it forward-only, so it
+            // The reader is created here; LoadSets consumes it forward-only and closes it, so it
             // can be run only once per instance.
             Reader = XmlReader.Create(path);
         }
@@ -83,7 +83,7 @@ namespace GameEngine.XML
                             break;
 
                         case "Name":
-                            string inputName = Reader.ReadElementContentAsString();
+                            string inputName = Reader.ReadString();
                             set.Name = inputName;
                             break;
 
@@ -137,33 +137,33 @@ namespace GameEngine.XML
                             break;
 
                         case "Sound":
-                            string inputSound = Reader.ReadElementContentAsString();
+                            string inputSound = Reader.ReadString();
                             round.SoundEffect = inputSound;
                             break;
 
                         // The integer maps to Choice by position: 0 A, 1 B, 2 X, 3 Y, 4 Nothing.
                         case "GoodChoice":
-                            int inputChoice = Reader.ReadElementContentAsInt();
+                            int inputChoice = XmlConvert.ToInt32(Reader.ReadString());
                             round.GoodAnswer = (Choice)inputChoice;
                             break;
 
                         case "FrameA":
-                            string inputA = Reader.ReadElementContentAsString();
+                            string inputA = Reader.ReadString();
                             round.ImageA = inputA;
                             break;
 
                         case "FrameB":
-                            string inputB = Reader.ReadElementContentAsString();
+                            string inputB = Reader.ReadString();
                             round.ImageB = inputB;
                             break;
 
                         case "FrameX":
-                            string inputX = Reader.ReadElementContentAsString();
+                            string inputX = Reader.ReadString();
                             round.ImageX = inputX;
                             break;
 
                         case "FrameY":
-                            string inputY = Reader.ReadElementContentAsString();
+                            string inputY = Reader.ReadString();
                             round.ImageY = inputY;
                             break;
 
@@ -173,7 +173,7 @@ namespace GameEngine.XML
             }
 
             Sets.Instance.Add(Sets.Instance.CreateRandomSet(50));
-
+            Reader.Close();
         }
     }
 }
