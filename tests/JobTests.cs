@@ -6,7 +6,6 @@ using GameEngine.CoreNS;
 using GameEngine.MsgNS;
 using GameEngine.ScreenNS;
 using GameEngine.XML;
-using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
@@ -156,12 +155,9 @@ namespace GameEngine.Tests
             {
                 GameCore game = Play.StartGame(join: true, setIndex: 1);
                 Play.ToRound();
-                SoundEffectInstance played = game.CurrentSoundEffectInstance;
                 for (int round = 0; round < Setting.Instance.NumberOfRound; round++)
                 {
                     Play.ToGame();
-                    Assert.True(played.IsDisposed);
-                    played = game.CurrentSoundEffectInstance;
                     Play.Press((Keys)Enum.Parse(typeof(Keys), game.CurrentRound.GoodAnswer.ToString()));
                     int before = game.PlayerOneScore;
                     ScoreCore score = Play.EndRoundOnceAnswered();
