@@ -17,22 +17,22 @@ namespace GameEngine.ContentNS
         /// <summary>
         /// The button appearance.
         /// </summary>
-        private ButtonAppearance sx;
+        private ButtonAppearance appearance;
 
         /// <summary>
         /// The button state.
         /// </summary>
-        private ButtonS sy;
+        private ButtonS state;
 
         /// <summary>
         /// The rotation of the button from the middle of the particular axis.
         /// </summary>
-        private float sz;
+        private float rotation;
 
         /// <summary>
         /// The bounding rectangle of the button.
         /// </summary>
-        private ExtendedRectangle ta;
+        private ExtendedRectangle boundingRectangle;
 
         /// <summary>
         /// Get or set the button appearance.
@@ -41,12 +41,12 @@ namespace GameEngine.ContentNS
         {
             get
             {
-                return this.sx;
+                return this.appearance;
             }
 
             set
             {
-                this.sx = value;
+                this.appearance = value;
             }
         }
 
@@ -57,12 +57,12 @@ namespace GameEngine.ContentNS
         {
             get
             {
-                return this.sy;
+                return this.state;
             }
            
             set
             {
-                this.sy = value;
+                this.state = value;
             }
         }
 
@@ -74,12 +74,12 @@ namespace GameEngine.ContentNS
         {
             get
             {
-                return this.sz;
+                return this.rotation;
             }
 
             set
             {
-                this.sz = value;
+                this.rotation = value;
             }
         }
 
@@ -90,12 +90,12 @@ namespace GameEngine.ContentNS
         {
             get
             {
-                return this.ta;
+                return this.boundingRectangle;
             }
 
             set
             {
-                this.ta = value;
+                this.boundingRectangle = value;
             }
         }
 

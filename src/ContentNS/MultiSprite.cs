@@ -12,7 +12,7 @@ namespace GameEngine.ContentNS
         /// <summary>
         /// This list is a collection of complex sprites.
         /// </summary>
-        private List<ComplexSprite> sv;
+        private List<ComplexSprite> complexSprites;
 
         /// <summary>
         /// Get or set the complex sprites.
@@ -21,12 +21,12 @@ namespace GameEngine.ContentNS
         {
             get
             {
-                return this.sv;
+                return this.complexSprites;
             }
 
             set
             {
-                this.sv = value;
+                this.complexSprites = value;
             }  
         }
 

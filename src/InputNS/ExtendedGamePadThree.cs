@@ -14,77 +14,77 @@ namespace GameEngine.InputNS
         /// <summary>
         /// Game Pad capabilities.
         /// </summary>
-        private static GamePadCapabilities ud;
+        private static GamePadCapabilities gamePadCapabilities;
 
         /// <summary>
         /// A button.
         /// </summary>
-        private static GamePadThreeInput ue;
+        private static GamePadThreeInput a;
 
         /// <summary>
         /// B button.
         /// </summary>
-        private static GamePadThreeInput uf;
+        private static GamePadThreeInput b;
 
         /// <summary>
         /// X button.
         /// </summary>
-        private static GamePadThreeInput ug;
+        private static GamePadThreeInput x;
 
         /// <summary>
         /// Y button.
         /// </summary>
-        private static GamePadThreeInput uh;
+        private static GamePadThreeInput y;
 
         /// <summary>
         /// Start button.
         /// </summary>
-        private static GamePadThreeInput ui;
+        private static GamePadThreeInput start;
 
         /// <summary>
         /// Back button.
         /// </summary>
-        private static GamePadThreeInput uj;
+        private static GamePadThreeInput back;
         
         /// <summary>
         /// Big button.
         /// </summary>
-        private static GamePadThreeInput uk;
+        private static GamePadThreeInput bigButton;
 
         /// <summary>
         /// DPad button.
         /// </summary>
-        private static DPadThree ul;
+        private static DPadThree dPad;
 
         /// <summary>
         /// Left shoulder button.
         /// </summary>
-        private static GamePadThreeInput um;
+        private static GamePadThreeInput leftShoulder;
 
         /// <summary>
         /// Right shoulder button.
         /// </summary>
-        private static GamePadThreeInput un;
+        private static GamePadThreeInput rightShoulder;
 
         /// <summary>
         /// Left trigger button.
         /// </summary>
-        private static LeftTriggerThree uo;
+        private static LeftTriggerThree leftTrigger;
 
         /// <summary>
         /// Right trigger button.
         /// </summary>
-        private static RightTriggerThree up;
+        private static RightTriggerThree rightTrigger;
         
         /// <summary>
         /// Left Thumbstick button.
         /// </summary>
-        private static LeftThumbstickThree uq;
+        private static LeftThumbstickThree leftThumbstick;
 
         /// <summary>
         /// Right Thumbstick button.
         /// </summary>
-        private static RightThumbstickThree ur;
+        private static RightThumbstickThree rightThumbstick;
         
         /// <summary>
         /// Gets or sets the game pad capabilities.
@@ -93,13 +93,13 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadThree.ud;
+                return ExtendedGamePadThree.gamePadCapabilities;
             }
 
             // Setters are internal so outside code can read the inputs but not replace them.
             internal set
             {
-                ExtendedGamePadThree.ud = value;
+                ExtendedGamePadThree.gamePadCapabilities = value;
             }
         }
 
@@ -110,12 +110,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadThree.ue;
+                return ExtendedGamePadThree.a;
             }
 
             internal set
             {
-                ExtendedGamePadThree.ue = value;
+                ExtendedGamePadThree.a = value;
             }
         }
 
@@ -126,12 +126,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadThree.uf;
+                return ExtendedGamePadThree.b;
             }
 
             internal set
             {
-                ExtendedGamePadThree.uf = value;
+                ExtendedGamePadThree.b = value;
             }
         }
 
@@ -142,12 +142,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadThree.ug;
+                return ExtendedGamePadThree.x;
             }
 
             internal set
             {
-                ExtendedGamePadThree.ug = value;
+                ExtendedGamePadThree.x = value;
             }
         }
 
@@ -158,12 +158,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadThree.uh;
+                return ExtendedGamePadThree.y;
             }
 
             internal set
             {
-                ExtendedGamePadThree.uh = value;
+                ExtendedGamePadThree.y = value;
             }
         }
 
@@ -174,12 +174,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadThree.ui;
+                return ExtendedGamePadThree.start;
             }
 
             internal set
             {
-                ExtendedGamePadThree.ui = value;
+                ExtendedGamePadThree.start = value;
             }
         }
 
@@ -190,12 +190,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadThree.uj;
+                return ExtendedGamePadThree.back;
             }
 
             internal set
             {
-                ExtendedGamePadThree.uj = value;
+                ExtendedGamePadThree.back = value;
             }
         }
 
@@ -206,12 +206,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadThree.uk;
+                return ExtendedGamePadThree.bigButton;
             }
 
             internal set
             {
-                ExtendedGamePadThree.uk = value;
+                ExtendedGamePadThree.bigButton = value;
             }
         }
 
@@ -222,12 +222,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadThree.ul;
+                return ExtendedGamePadThree.dPad;
             }
 
             internal set
             {
-                ExtendedGamePadThree.ul = value;
+                ExtendedGamePadThree.dPad = value;
             }
         }
 
@@ -238,12 +238,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadThree.um;
+                return ExtendedGamePadThree.leftShoulder;
             }
 
             internal set
             {
-                ExtendedGamePadThree.um = value;
+                ExtendedGamePadThree.leftShoulder = value;
             }
         }
 
@@ -254,12 +254,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadThree.un;
+                return ExtendedGamePadThree.rightShoulder;
             }
 
             internal set
             {
-                ExtendedGamePadThree.un = value;
+                ExtendedGamePadThree.rightShoulder = value;
             }
         }
 
@@ -270,12 +270,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadThree.uo;
+                return ExtendedGamePadThree.leftTrigger;
             }
 
             internal set
             {
-                ExtendedGamePadThree.uo = value;
+                ExtendedGamePadThree.leftTrigger = value;
             }
         }
 
@@ -286,12 +286,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadThree.up;
+                return ExtendedGamePadThree.rightTrigger;
             }
 
             internal set
             {
-                ExtendedGamePadThree.up = value;
+                ExtendedGamePadThree.rightTrigger = value;
             }
         }
 
@@ -302,12 +302,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadThree.uq;
+                return ExtendedGamePadThree.leftThumbstick;
             }
 
             internal set
             {
-                ExtendedGamePadThree.uq = value;
+                ExtendedGamePadThree.leftThumbstick = value;
             }
         }
 
@@ -318,12 +318,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadThree.ur;
+                return ExtendedGamePadThree.rightThumbstick;
             }
 
             internal set
             {
-                ExtendedGamePadThree.ur = value;
+                ExtendedGamePadThree.rightThumbstick = value;
             }
         }
         

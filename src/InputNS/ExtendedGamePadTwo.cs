@@ -14,77 +14,77 @@ namespace GameEngine.InputNS
         /// <summary>
         /// Game Pad capabilities.
         /// </summary>
-        private static GamePadCapabilities to;
+        private static GamePadCapabilities gamePadCapabilities;
 
         /// <summary>
         /// A button.
         /// </summary>
-        private static GamePadTwoInput tp;
+        private static GamePadTwoInput a;
 
         /// <summary>
         /// B button.
         /// </summary>
-        private static GamePadTwoInput tq;
+        private static GamePadTwoInput b;
 
         /// <summary>
         /// X button.
         /// </summary>
-        private static GamePadTwoInput tr;
+        private static GamePadTwoInput x;
 
         /// <summary>
         /// Y button.
         /// </summary>
-        private static GamePadTwoInput ts;
+        private static GamePadTwoInput y;
 
         /// <summary>
         /// Start button.
         /// </summary>
-        private static GamePadTwoInput tt;
+        private static GamePadTwoInput start;
 
         /// <summary>
         /// Back button.
         /// </summary>
-        private static GamePadTwoInput tu;
+        private static GamePadTwoInput back;
         
         /// <summary>
         /// Big button.
         /// </summary>
-        private static GamePadTwoInput tv;
+        private static GamePadTwoInput bigButton;
 
         /// <summary>
         /// DPad button.
         /// </summary>
-        private static DPadTwo tw;
+        private static DPadTwo dPad;
 
         /// <summary>
         /// Left shoulder button.
         /// </summary>
-        private static GamePadTwoInput tx;
+        private static GamePadTwoInput leftShoulder;
 
         /// <summary>
         /// Right shoulder button.
         /// </summary>
-        private static GamePadTwoInput ty;
+        private static GamePadTwoInput rightShoulder;
 
         /// <summary>
         /// Left trigger button.
         /// </summary>
-        private static LeftTriggerTwo tz;
+        private static LeftTriggerTwo leftTrigger;
 
         /// <summary>
         /// Right trigger button.
         /// </summary>
-        private static RightTriggerTwo ua;
+        private static RightTriggerTwo rightTrigger;
         
         /// <summary>
         /// Left Thumbstick button.
         /// </summary>
-        private static LeftThumbstickTwo ub;
+        private static LeftThumbstickTwo leftThumbstick;
 
         /// <summary>
         /// Right Thumbstick button.
         /// </summary>
-        private static RightThumbstickTwo uc;
+        private static RightThumbstickTwo rightThumbstick;
         
         /// <summary>
         /// Gets or sets the game pad capabilities.
@@ -93,13 +93,13 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadTwo.to;
+                return ExtendedGamePadTwo.gamePadCapabilities;
             }
 
             // Setters are internal so outside code can read the inputs but not replace them.
             internal set
             {
-                ExtendedGamePadTwo.to = value;
+                ExtendedGamePadTwo.gamePadCapabilities = value;
             }
         }
 
@@ -110,12 +110,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadTwo.tp;
+                return ExtendedGamePadTwo.a;
             }
 
             internal set
             {
-                ExtendedGamePadTwo.tp = value;
+                ExtendedGamePadTwo.a = value;
             }
         }
 
@@ -126,12 +126,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadTwo.tq;
+                return ExtendedGamePadTwo.b;
             }
 
             internal set
             {
-                ExtendedGamePadTwo.tq = value;
+                ExtendedGamePadTwo.b = value;
             }
         }
 
@@ -142,12 +142,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadTwo.tr;
+                return ExtendedGamePadTwo.x;
             }
 
             internal set
             {
-                ExtendedGamePadTwo.tr = value;
+                ExtendedGamePadTwo.x = value;
             }
         }
 
@@ -158,12 +158,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadTwo.ts;
+                return ExtendedGamePadTwo.y;
             }
 
             internal set
             {
-                ExtendedGamePadTwo.ts = value;
+                ExtendedGamePadTwo.y = value;
             }
         }
 
@@ -174,12 +174,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadTwo.tt;
+                return ExtendedGamePadTwo.start;
             }
 
             internal set
             {
-                ExtendedGamePadTwo.tt = value;
+                ExtendedGamePadTwo.start = value;
             }
         }
 
@@ -190,12 +190,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadTwo.tu;
+                return ExtendedGamePadTwo.back;
             }
 
             internal set
             {
-                ExtendedGamePadTwo.tu = value;
+                ExtendedGamePadTwo.back = value;
             }
         }
 
@@ -206,12 +206,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadTwo.tv;
+                return ExtendedGamePadTwo.bigButton;
             }
 
             internal set
             {
-                ExtendedGamePadTwo.tv = value;
+                ExtendedGamePadTwo.bigButton = value;
             }
         }
 
@@ -222,12 +222,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadTwo.tw;
+                return ExtendedGamePadTwo.dPad;
             }
 
             internal set
             {
-                ExtendedGamePadTwo.tw = value;
+                ExtendedGamePadTwo.dPad = value;
             }
         }
 
@@ -238,12 +238,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadTwo.tx;
+                return ExtendedGamePadTwo.leftShoulder;
             }
 
             internal set
             {
-                ExtendedGamePadTwo.tx = value;
+                ExtendedGamePadTwo.leftShoulder = value;
             }
         }
 
@@ -254,12 +254,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadTwo.ty;
+                return ExtendedGamePadTwo.rightShoulder;
             }
 
             internal set
             {
-                ExtendedGamePadTwo.ty = value;
+                ExtendedGamePadTwo.rightShoulder = value;
             }
         }
 
@@ -270,12 +270,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadTwo.tz;
+                return ExtendedGamePadTwo.leftTrigger;
             }
 
             internal set
             {
-                ExtendedGamePadTwo.tz = value;
+                ExtendedGamePadTwo.leftTrigger = value;
             }
         }
 
@@ -286,12 +286,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadTwo.ua;
+                return ExtendedGamePadTwo.rightTrigger;
             }
 
             internal set
             {
-                ExtendedGamePadTwo.ua = value;
+                ExtendedGamePadTwo.rightTrigger = value;
             }
         }
 
@@ -302,12 +302,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadTwo.ub;
+                return ExtendedGamePadTwo.leftThumbstick;
             }
 
             internal set
             {
-                ExtendedGamePadTwo.ub = value;
+                ExtendedGamePadTwo.leftThumbstick = value;
             }
         }
 
@@ -318,12 +318,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return ExtendedGamePadTwo.uc;
+                return ExtendedGamePadTwo.rightThumbstick;
             }
 
             internal set
             {
-                ExtendedGamePadTwo.uc = value;
+                ExtendedGamePadTwo.rightThumbstick = value;
             }
         }
         

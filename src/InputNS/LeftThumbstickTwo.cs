@@ -11,27 +11,27 @@ namespace GameEngine.InputNS
         /// <summary>
         /// The left stick button.
         /// </summary>
-        private GamePadTwoInput ti;
+        private GamePadTwoInput leftStick;
 
         /// <summary>
         /// The down stick of the left thumbstick.
         /// </summary>
-        private GamePadTwoInput tj;
+        private GamePadTwoInput leftThumbstickDown;
 
         /// <summary>
         /// The left stick of the left thumbstick.
         /// </summary>
-        private GamePadTwoInput tk;
+        private GamePadTwoInput leftThumbstickLeft;
 
         /// <summary>
         /// The right stick of the left thumbstick.
         /// </summary>
-        private GamePadTwoInput tl;
+        private GamePadTwoInput leftThumbstickRight;
 
         /// <summary>
         /// The up stick of the left thumbstick.
         /// </summary>
-        private GamePadTwoInput tm;
+        private GamePadTwoInput leftThumbstickUp;
         
         /// <summary>
         /// The left stick on the game pad.
@@ -40,13 +40,13 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return this.ti;
+                return this.leftStick;
             }
 
             // Only code in this assembly can replace these inputs after construction.
             internal set
             {
-                this.ti = value;
+                this.leftStick = value;
             }
         }
 
@@ -70,12 +70,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return this.tj;
+                return this.leftThumbstickDown;
             }
 
             internal set
             {
-                this.tj = value;
+                this.leftThumbstickDown = value;
             }
         }
 
@@ -86,12 +86,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return this.tk;
+                return this.leftThumbstickLeft;
             }
 
             internal set
             {
-                this.tk = value;
+                this.leftThumbstickLeft = value;
             }
         }
 
@@ -102,12 +102,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return this.tl;
+                return this.leftThumbstickRight;
             }
 
             internal set
             {
-                this.tl = value;
+                this.leftThumbstickRight = value;
             }
         }
 
@@ -118,12 +118,12 @@ namespace GameEngine.InputNS
         {
             get
             {
-                return this.tm;
+                return this.leftThumbstickUp;
             }
 
             internal set
             {
-                this.tm = value;
+                this.leftThumbstickUp = value;
             }
         }
         

@@ -15,27 +15,27 @@ namespace GameEngine.LNS
         /// <summary>
         /// {~---Font Name <See cref="string"/>---~} {~---Size <see cref="int"/>---~} {~---Bold/Italic/Regular <see cref="string"/>---~}.
         /// </summary>
-        private SpriteFont tb;
+        private SpriteFont arial20;
 
         /// <summary>
         /// {~---Font Name <See cref="string"/>---~} {~---Size <see cref="int"/>---~} {~---Bold/Italic/Regular <see cref="string"/>---~}.
         /// </summary>
-        private SpriteFont tc;
+        private SpriteFont arial20B;
 
         /// <summary>
         /// {~---Font Name <See cref="string"/>---~} {~---Size <see cref="int"/>---~} {~---Bold/Italic/Regular <see cref="string"/>---~}.
         /// </summary>
-        private SpriteFont td;
+        private SpriteFont arial30;
 
         /// <summary>
         /// {~---Font Name <See cref="string"/>---~} {~---Size <see cref="int"/>---~} {~---Bold/Italic/Regular <see cref="string"/>---~}.
         /// </summary>
-        private SpriteFont te;
+        private SpriteFont arial40;
         
         /// <summary>
         /// {~---Font Name <See cref="string"/>---~} {~---Size <see cref="int"/>---~} {~---Bold/Italic/Regular <see cref="string"/>---~}.
         /// </summary>
-        private SpriteFont tf;
+        private SpriteFont arial80;
 
 
         /// <summary>
@@ -45,14 +45,14 @@ namespace GameEngine.LNS
         {
             get
             {
-                return this.tb;
+                return this.arial20;
             }
 
             // The setter is internal so code outside the assembly reads the shared font but cannot
             // replace it; code inside can, and every user sees the change.
             internal set
             {
-                this.tb = value;
+                this.arial20 = value;
             }
         }
 
@@ -63,14 +63,14 @@ namespace GameEngine.LNS
         {
             get
             {
-                return this.tc;
+                return this.arial20B;
             }
 
             // Same rule as Arial20: readable everywhere, replaceable only from within the
             // assembly.
             internal set
             {
-                this.tc = value;
+                this.arial20B = value;
             }
         }
 
@@ -81,14 +81,14 @@ namespace GameEngine.LNS
         {
             get
             {
-                return this.td;
+                return this.arial30;
             }
 
             // Same rule as Arial20: readable everywhere, replaceable only from within the
             // assembly.
             internal set
             {
-                this.td = value;
+                this.arial30 = value;
             }
         }
 
@@ -99,14 +99,14 @@ namespace GameEngine.LNS
         {
             get
             {
-                return this.te;
+                return this.arial40;
             }
 
             // Same rule as Arial20: readable everywhere, replaceable only from within the
             // assembly.
             internal set
             {
-                this.te = value;
+                this.arial40 = value;
             }
         }
 
@@ -117,14 +117,14 @@ namespace GameEngine.LNS
         {
             get
             {
-                return this.tf;
+                return this.arial80;
             }
 
             // Same rule as Arial20: readable everywhere, replaceable only from within the
             // assembly.
             internal set
             {
-                this.tf = value;
+                this.arial80 = value;
             }
         }
 

@@ -9,12 +9,12 @@ namespace GameEngine.MsgNS
         /// <summary>
         /// Core key.
         /// </summary>
-        private string tg;
+        private string coreKey;
 
         /// <summary>
         /// The state to which the core belong.
         /// </summary>
-        private CoreS th;
+        private CoreS coreS;
 
         /// <summary>
         /// Gets the core associated with this message.
@@ -23,13 +23,13 @@ namespace GameEngine.MsgNS
         {
             get
             {
-                return this.tg;
+                return this.coreKey;
             }
 
             // Only code in this assembly can change the key after construction.
             internal set
             {
-                this.tg = value;
+                this.coreKey = value;
             }
         }
 
@@ -40,13 +40,13 @@ namespace GameEngine.MsgNS
         {
             get
             {
-                return this.th;
+                return this.coreS;
             }
 
             // Only code in this assembly can change the target state after construction.
             internal set
             {
-                this.th = value;
+                this.coreS = value;
             }
         }
 
