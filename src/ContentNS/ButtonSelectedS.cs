@@ -1,6 +1,5 @@
-using System;
-using System.Linq;
 using GameEngine.CoreNS;
+using GameEngine.ContentNS;
 using GameEngine.InputNS;
 using GameEngine.LNS;
 using GameEngine.RendererNS;
@@ -11,18 +10,6 @@ using GameEngine.FTYNS;
 
 namespace GameEngine.ContentNS
 {
-    /// <summary>
-    /// Per-button mouse state; concrete states are stateless singletons handed the button to act
-    /// on.
-    /// </summary>
-    public abstract class ButtonS
-    {
-        #region Properties
-        #endregion
-
-        public abstract void Update(Button button);
-    }
-
     #region classes herited from ButtonS
     internal class ButtonSelectedS : ButtonS
     {

@@ -1,9 +1,0 @@
-using GameEngine.CoreNS;
-using GameEngine.ContentNS;
-using GameEngine.InputNS;
-using GameEngine.LNS;
-using GameEngine.RendererNS;
-using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework.Input;
-using GameEngine.FTYNS;
