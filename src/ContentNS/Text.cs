@@ -20,8 +20,7 @@ namespace GameEngine.ContentNS
             get
             {
                 // The top-right corner is Position moved right by the unscaled measured width.
-                Vector2 TopRight = new Vector2(this.Position.X + (this.Width), this.Position.Y);
-                return TopRight;
+                return new Vector2(this.Position.X + (this.Width), this.Position.Y);
             }
         }
         public float Height
@@ -29,24 +28,21 @@ namespace GameEngine.ContentNS
             get
             {
                 // Font and String must both be set before any size is read.
-                float Height = this.Font.MeasureString(this.String).Y;
-                return Height;
+                return this.Font.MeasureString(this.String).Y;
             }
         }
         public float Width
         {
             get
             {
-                float Width = this.Font.MeasureString(this.String).X;
-                return Width;
+                return this.Font.MeasureString(this.String).X;
             }
         }
         public float HalfWidth
         {
             get
             {
-                float halfWidth = this.Font.MeasureString(this.String).X / 2;
-                return halfWidth;
+                return this.Font.MeasureString(this.String).X / 2;
             }
         }
         public Text() 

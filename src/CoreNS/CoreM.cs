@@ -61,8 +61,7 @@ namespace GameEngine.CoreNS
         public Core GetCore(string coreKey)
         {
             // Throws KeyNotFoundException for an unknown key instead of returning null.
-            Core ret = CoreDictionary[coreKey];
-            return ret;
+            return CoreDictionary[coreKey];
         }
 
         public void Update()

@@ -88,8 +88,7 @@ namespace GameEngine.CoreNS {
         /// </summary>
         public GameRound CurrentRound {
             get {
-                GameRound result = CurrentSet.GetRound(CurrentRoundIndex);
-                return result;
+                return CurrentSet.GetRound(CurrentRoundIndex);
             }
         }
         /// <summary>
@@ -222,10 +221,8 @@ namespace GameEngine.CoreNS {
         /// </summary>
         /// <returns>True if all rounds are done, false otherwise.</returns>
         public bool IsLastRoundDone() {
-            bool result = false;
             // Indexes are zero based. With 5 rounds, index 4 gives 4 + 1 >= 5, which is true.
-            result = (CurrentRoundIndex + 1) >= Setting.Instance.NumberOfRound;
-            return result;
+            return (CurrentRoundIndex + 1) >= Setting.Instance.NumberOfRound;
         }
         /// <summary>
         /// Reset the players choice and restart the timers.
@@ -413,12 +410,10 @@ namespace GameEngine.CoreNS {
         /// </summary>
         /// <returns>True if all choices havr been made, false otherwise.</returns>
         public bool AreAllChoicesMade() {
-            bool result = true;
-            result = ((Player1Choice != Choice.Nothing) &&
+            return ((Player1Choice != Choice.Nothing) &&
                 (Player2Choice != Choice.Nothing) &&
                 (Player3Choice != Choice.Nothing) &&
                 (Player4Choice != Choice.Nothing));
-            return result;
         }
         /// <summary>
         /// Update the different players input.
@@ -491,9 +486,7 @@ namespace GameEngine.CoreNS {
                         i = 0;
                     }
                     else {
-                        int result = 0;
-                        result = ExtendedRandom.Instance.GetRandomWithMaximum(4);
-                        Player1Choice = (Choice)result;
+                        Player1Choice = (Choice)ExtendedRandom.Instance.GetRandomWithMaximum(4);
                         player1didChose = true;
                     }
                 }
@@ -510,9 +503,7 @@ namespace GameEngine.CoreNS {
                         i = 0;
                     }
                     else {
-                        int result = 0;
-                        result = ExtendedRandom.Instance.GetRandomWithMaximum(4);
-                        Player2Choice = (Choice)result;
+                        Player2Choice = (Choice)ExtendedRandom.Instance.GetRandomWithMaximum(4);
                         player2didChose = true;
                     }
                 }
@@ -529,9 +520,7 @@ namespace GameEngine.CoreNS {
                         i = 0;
                     }
                     else {
-                        int result = 0;
-                        result = ExtendedRandom.Instance.GetRandomWithMaximum(4);
-                        Player3Choice = (Choice)result;
+                        Player3Choice = (Choice)ExtendedRandom.Instance.GetRandomWithMaximum(4);
                         player3didChose = true;
                     }
                 }
@@ -548,9 +537,7 @@ namespace GameEngine.CoreNS {
                         i = 0;
                     }
                     else {
-                        int result = 0;
-                        result = ExtendedRandom.Instance.GetRandomWithMaximum(4);
-                        Player4Choice = (Choice)result;
+                        Player4Choice = (Choice)ExtendedRandom.Instance.GetRandomWithMaximum(4);
                         player4didChose = true;
                     }
                 }

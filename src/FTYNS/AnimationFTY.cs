@@ -31,48 +31,39 @@ namespace GameEngine.FTYNS {
 		}
 		public Animation FinalScore_Win() {
 			Texture2D texture = ContentP.Instance.Animation("win");
-			Animation animation = CreatePlayerWin(texture);
-			return animation;
+			return CreatePlayerWin(texture);
 		}
 		public Animation FinalScore_Player1Win() {
 			Texture2D texture = ContentP.Instance.Animation("Player1 Win");
-			Animation animation = CreatePlayerWin(texture);
-			return animation;
+			return CreatePlayerWin(texture);
 		}
 		public Animation FinalScore_Player2Win() {
 			Texture2D texture = ContentP.Instance.Animation("Player2 Win");
-			Animation animation = CreatePlayerWin(texture);
-			return animation;
+			return CreatePlayerWin(texture);
 		}
 		public Animation FinalScore_Player3Win() {
 			Texture2D texture = ContentP.Instance.Animation("Player3 Win");
-			Animation animation = CreatePlayerWin(texture);
-			return animation;
+			return CreatePlayerWin(texture);
 		}
 		public Animation FinalScore_Player4Win() {
 			Texture2D texture = ContentP.Instance.Animation("Player4 Win");
-			Animation animation = CreatePlayerWin(texture);
-			return animation;
+			return CreatePlayerWin(texture);
 		}
 		public Animation FinalScore_CPUEnzoWin() {
 			Texture2D texture = ContentP.Instance.Animation("CPU Enzo Win");
-			Animation animation = CreatePlayerWin(texture);
-			return animation;
+			return CreatePlayerWin(texture);
 		}
 		public Animation FinalScore_CPUDrewWin() {
 			Texture2D texture = ContentP.Instance.Animation("CPU Drew Win");
-			Animation animation = CreatePlayerWin(texture);
-			return animation;
+			return CreatePlayerWin(texture);
 		}
 		public Animation FinalScore_CPUHeathWin() {
 			Texture2D texture = ContentP.Instance.Animation("CPU Heath Win");
-			Animation animation = CreatePlayerWin(texture);
-			return animation;
+			return CreatePlayerWin(texture);
 		}
 		public Animation FinalScore_CPUJinderWin() {
 			Texture2D texture = ContentP.Instance.Animation("CPU Jinder Win");
-			Animation animation = CreatePlayerWin(texture);
-			return animation;
+			return CreatePlayerWin(texture);
 		}
 		/// <summary>
 		/// Every win animation shares this setup: it loops, is placed at (100, 10) and shows each

@@ -355,32 +355,27 @@ namespace GameEngine.FTYNS
 
         public MainMenuCore MainMenuCore()
         {
-            MainMenuCore c = new MainMenuCore();
-            return c;
+            return new MainMenuCore();
         }
 
         public CreditCore CreditCore()
         {
-            CreditCore c = new CreditCore();
-            return c;
+            return new CreditCore();
         }
 
         public NewGameSettingCore NewGameSettingCore()
         {
-            NewGameSettingCore c = new NewGameSettingCore();
-            return c;
+            return new NewGameSettingCore();
         }
 
         public HowToPlayCore HowToPlayCore()
         {
-            HowToPlayCore c = new HowToPlayCore();
-            return c;
+            return new HowToPlayCore();
         }
 
         public RoundCore RoundCore()
         {
-            RoundCore c = new RoundCore();
-            return c;
+            return new RoundCore();
         }
 
         /// <summary>
@@ -388,26 +383,22 @@ namespace GameEngine.FTYNS
         /// </summary>
         public GameCore GameCore(ContentNS.Set set)
         {
-            GameCore c = new GameCore(set);
-            return c;
+            return new GameCore(set);
         }
 
         public ResultCore ResultCore()
         {
-            ResultCore c = new ResultCore();
-            return c;
+            return new ResultCore();
         }
 
         public ScoreCore ScoreCore()
         {
-            ScoreCore c = new ScoreCore();
-            return c;
+            return new ScoreCore();
         }
 
         public FinalScoreCore FinalScoreCore()
         {
-            FinalScoreCore c = new FinalScoreCore();
-            return c;
+            return new FinalScoreCore();
         }
     }
 }

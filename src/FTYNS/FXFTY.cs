@@ -14,18 +14,15 @@ namespace GameEngine.FTYNS {
         FXFTY() { }
 
         public NegativeFX Negative() {
-            var negativeFX = new NegativeFX();
-            return negativeFX;
+            return new NegativeFX();
         }
 
         public GrayScaleFX GrayScale() {
-            var grayScaleFX = new GrayScaleFX();
-            return grayScaleFX;
+            return new GrayScaleFX();
         }
 
         public SepiaFX Sepia() {
-            var sepiaFX = new SepiaFX();
-            return sepiaFX;
+            return new SepiaFX();
         }
 
         /// <summary>
@@ -33,8 +30,7 @@ namespace GameEngine.FTYNS {
         /// always pass an effect instead of null.
         /// </summary>
         public NoFX NoFX() {
-            var noFX = new NoFX();
-            return noFX;
+            return new NoFX();
         }
 
     }

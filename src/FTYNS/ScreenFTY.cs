@@ -46,46 +46,36 @@ namespace GameEngine.FTYNS {
 			return loadingScreen;
 		}
 		public IntroScreen IntroScreen( ) {
-			IntroScreen introScreen = new IntroScreen( );
-			return introScreen;
+			return new IntroScreen( );
 		}
 		public MainMenuScreen MainMenuScreen( ) {
-			MainMenuScreen mainMenuScreen = new MainMenuScreen( );
-			return mainMenuScreen;
+			return new MainMenuScreen( );
 		}
 
 		public CreditScreen CreditScreen( ) {
-			CreditScreen creditScreen = new CreditScreen( );
-			return creditScreen;
+			return new CreditScreen( );
 		}
 		public NewGameSettingScreen NewGameSettingScreen( ) {
-			NewGameSettingScreen newGameSettingScreen = new NewGameSettingScreen( );
-			return newGameSettingScreen;
+			return new NewGameSettingScreen( );
 		}
 		public HowToPlayScreen HowToPlayScreen( ) {
-			HowToPlayScreen howToPlayScreen = new HowToPlayScreen( );
-			return howToPlayScreen;
+			return new HowToPlayScreen( );
 		}
 		public RoundScreen RoundScreen( ) {
-			RoundScreen roundScreen = new RoundScreen( );
-			return roundScreen;
+			return new RoundScreen( );
 		}
 		
 		public GameScreen GameScreen( ) {
-			GameScreen gameScreen = new GameScreen( );
-			return gameScreen;
+			return new GameScreen( );
 		}
 		public ResultScreen ResultScreen( ) {
-			ResultScreen resultScreen = new ResultScreen( );
-			return resultScreen;
+			return new ResultScreen( );
 		}
 		public ScoreScreen ScoreScreen( ) {
-			ScoreScreen scoreScreen = new ScoreScreen( );
-			return scoreScreen;
+			return new ScoreScreen( );
 		}
 		public FinalScoreScreen FinalScoreScreen( ) {
-			FinalScoreScreen finalScoreScreen = new FinalScoreScreen( );
-			return finalScoreScreen;
+			return new FinalScoreScreen( );
 		}
 		
 

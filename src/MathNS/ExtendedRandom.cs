@@ -21,22 +21,16 @@ namespace GameEngine.MathNS
 		}
         
 		public Int32 GetRandomInt( ) {
-			Int32 randomNumber = 0;
-			randomNumber = XNARandom.Next( );
-			return randomNumber;
+			return XNARandom.Next( );
 		}
 		public Int32 GetRandomWithMaximum(Int32 maximum) {
-			Int32 randomNumber = 0;
 			// Result is in 0 to maximum - 1; a negative maximum throws
 			// ArgumentOutOfRangeException.
-			randomNumber = XNARandom.Next( maximum );
-			return randomNumber;
+			return XNARandom.Next( maximum );
 		}
 		public Int32 GetRandomWithMinimumAndMaximum(Int32 minimum, Int32 maximum) {
-			Int32 randomNumber = 0;
 			// The minimum is inclusive and the maximum exclusive; (1, 7) gives 1 to 6.
-			randomNumber = XNARandom.Next( minimum, maximum );
-			return randomNumber;
+			return XNARandom.Next( minimum, maximum );
 		}
 		public Vector2 GetRandomVector2( ) {
 			// Each component lies between 0 and int.MaxValue.

@@ -40,8 +40,7 @@ namespace GameEngine.ScreenNS
 				Matrix viewToScreenCenter=Matrix.CreateTranslation(new Vector3(ScreenM.Viewport.Bounds.Center.X, ScreenM.Viewport.Bounds.Center.Y, 0));
 				// XNA uses row vectors, so these apply left to right: move Position to the origin,
 				// rotate, scale, then move to the viewport centre.
-				Matrix theGoodMatrix=locationToView * rotationAroundZ * zoomView * viewToScreenCenter;
-				return theGoodMatrix;
+				return locationToView * rotationAroundZ * zoomView * viewToScreenCenter;
 			}
 		}
 

@@ -52,8 +52,7 @@ namespace GameEngine.ScreenNS {
 		/// ChangeWindowSize keep the old size.
 		/// </summary>
 		public RenderTarget2D CreateNewBuffer() {
-			RenderTarget2D buffer = new RenderTarget2D( GraphicsDevice, GraphicsDeviceManager.PreferredBackBufferWidth, GraphicsDeviceManager.PreferredBackBufferHeight, true, SurfaceFormat.Color, DepthFormat.None );
-			return buffer;
+			return new RenderTarget2D( GraphicsDevice, GraphicsDeviceManager.PreferredBackBufferWidth, GraphicsDeviceManager.PreferredBackBufferHeight, true, SurfaceFormat.Color, DepthFormat.None );
 		}
 		public void SetBuffer(RenderTarget2D buffer) {
 			GraphicsDevice.SetRenderTarget(buffer);

@@ -24,8 +24,7 @@ namespace GameEngine.ScreenNS
             {
                 // Looked up on every access, so the getter fails the cast or returns null if the
                 // core has not been added yet or was already deleted.
-                var core = (NewGameSettingCore)CoreM.Instance.GetCore(CoreKey);
-                return core;
+                return (NewGameSettingCore)CoreM.Instance.GetCore(CoreKey);
             }
         }
 

@@ -45,8 +45,7 @@ namespace GameEngine.ScreenNS
         {
             get
             {
-                Point screenResolution =  GraphicsDeviceF.Instance.ScreenResolution;
-                return screenResolution; 
+                return GraphicsDeviceF.Instance.ScreenResolution;
             }
         }
         public static Point MiddleScreenPosition
@@ -55,16 +54,14 @@ namespace GameEngine.ScreenNS
             {
                 // The middle of the viewport, using integer halves: a 1280x720 viewport gives
                 // (640, 360).
-                Point middle = new Point(Viewport.Width / 2, Viewport.Height / 2);
-                return middle;
+                return new Point(Viewport.Width / 2, Viewport.Height / 2);
             }
         }
         public static Viewport Viewport
         {
             get
             {
-                Viewport viewport = GraphicsDeviceF.Instance.Viewport;
-                return viewport; 
+                return GraphicsDeviceF.Instance.Viewport;
             }
         }
         public static Rectangle LowResolutionScreenBounds

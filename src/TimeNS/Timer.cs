@@ -18,8 +18,7 @@ namespace GameEngine.TimeNS
         {
             get
             {
-                double time = Time.Instance.TotalElapsedTime.TotalMilliseconds - StartTimeInMilliseconds - TotalPausedTimeInMilliseconds;
-                return time;
+                return Time.Instance.TotalElapsedTime.TotalMilliseconds - StartTimeInMilliseconds - TotalPausedTimeInMilliseconds;
             }
         }
 
@@ -27,8 +26,7 @@ namespace GameEngine.TimeNS
         {
             get
             {
-                double time = StartTimeInMilliseconds + TimeToWaitInMilliseconds + TotalPausedTimeInMilliseconds;
-                return time;
+                return StartTimeInMilliseconds + TimeToWaitInMilliseconds + TotalPausedTimeInMilliseconds;
             }
         }
 
@@ -36,8 +34,7 @@ namespace GameEngine.TimeNS
         {
             get
             {
-                double time = (TimeToWaitInMilliseconds - ElapsedTimeSinceStartInMilliseconds);
-                return time;
+                return TimeToWaitInMilliseconds - ElapsedTimeSinceStartInMilliseconds;
             }
         }
 
