@@ -42,10 +42,10 @@ namespace GameEngine.CoreNS
 				LoadingCore.Instance.Load (ScreenFTY.Instance.ScoreScreen ());
 				// Asks for this core, by its Key, to go inactive; UpdateInactiveState does
 				// nothing, so input stops being read.
-				var siTeller = new MsgChangeCoreS (Key, CoreInactiveS.Instance, 0);
-				var ssiTeller = new MsgChangeScreenS ("ResultScreen", ScreenTransitionOutS.Instance, 0);
-				TriggerM.Instance.AddMsg (siTeller);
-				TriggerM.Instance.AddMsg (ssiTeller);
+				var msgChangeCore = new MsgChangeCoreS (Key, CoreInactiveS.Instance, 0);
+				var msgChangeScreen = new MsgChangeScreenS ("ResultScreen", ScreenTransitionOutS.Instance, 0);
+				TriggerM.Instance.AddMsg (msgChangeCore);
+				TriggerM.Instance.AddMsg (msgChangeScreen);
 			}
 		}
 		public override void ExitActiveState ()

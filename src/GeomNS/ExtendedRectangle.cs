@@ -150,19 +150,19 @@ namespace GameEngine.GeomNS
             float TopLeftLength = TopLeft.Length();
             float TopRightLength = TopRight.Length();
             float BottomLeftLength = BottomLeft.Length();
-            float BottomRightLenth = BottomRight.Length();
+            float BottomRightLength = BottomRight.Length();
 
             // Ties are resolved in the order top-left, top-right, bottom-left, bottom-right; for a
             // point exactly at the centre the top-left corner is returned.
-            if (TopLeftLength >= TopRightLength && TopLeftLength >= BottomLeftLength && TopLeftLength >= BottomRightLenth)
+            if (TopLeftLength >= TopRightLength && TopLeftLength >= BottomLeftLength && TopLeftLength >= BottomRightLength)
             {
                 return new Point(BoundingRectangle.Left, BoundingRectangle.Top);
             }
-            else if (TopRightLength >= BottomLeftLength && TopRightLength >= BottomRightLenth)
+            else if (TopRightLength >= BottomLeftLength && TopRightLength >= BottomRightLength)
             {
                 return new Point(BoundingRectangle.Right, BoundingRectangle.Top);
             }
-            else if (BottomLeftLength >= BottomRightLenth)
+            else if (BottomLeftLength >= BottomRightLength)
             {
                 return new Point(BoundingRectangle.Left, BoundingRectangle.Bottom);
             }

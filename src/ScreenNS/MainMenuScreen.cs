@@ -53,8 +53,8 @@ namespace GameEngine.ScreenNS
             TriggerM.Instance.AddMsg(msgChangeCore);
 
             // Loads the sets file again each time the menu becomes active.
-            XMLReaderF xx = new XMLReaderF(@"Sets.xml");
-            xx.LoadSets();
+            XMLReaderF xmlReader = new XMLReaderF(@"Sets.xml");
+            xmlReader.LoadSets();
         }
         
 

@@ -240,8 +240,8 @@ namespace GameEngine.ScreenNS
                 ScreenM.Instance.NextScreenToShowState = ScreenTransitionInS.Instance;
                 MsgDeleteCore msg3 = new MsgDeleteCore("GameCore", 0);
                 TriggerM.Instance.AddMsg(msg3);
-                MsgDeleteCore msg42 = new MsgDeleteCore("RoundCore", 0);
-                TriggerM.Instance.AddMsg(msg42);
+                MsgDeleteCore msg4 = new MsgDeleteCore("RoundCore", 0);
+                TriggerM.Instance.AddMsg(msg4);
             }
             else
             {

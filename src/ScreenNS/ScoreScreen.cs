@@ -168,16 +168,16 @@ namespace GameEngine.ScreenNS {
             // Going back to the main menu ends the match, so both GameCore and ScoreCore are
             // deleted.
             if (score.goToMain) {
-                MsgAddScreen lc = new MsgAddScreen(FTYNS.ScreenFTY.Instance.LoadingScreen(), 0);
-                TriggerM.Instance.AddMsg(lc);
+                MsgAddScreen msgLoadingScreen = new MsgAddScreen(FTYNS.ScreenFTY.Instance.LoadingScreen(), 0);
+                TriggerM.Instance.AddMsg(msgLoadingScreen);
                 ScreenM.Instance.NextScreenToShow = "MainMenuScreen";
                 ScreenM.Instance.NextScreenToShowState = ScreenTransitionInS.Instance;
 
-                MsgDeleteCore gc = new MsgDeleteCore("GameCore", 0);
-                TriggerM.Instance.AddMsg(gc);
+                MsgDeleteCore msgDeleteGameCore = new MsgDeleteCore("GameCore", 0);
+                TriggerM.Instance.AddMsg(msgDeleteGameCore);
 
-                MsgDeleteCore sc = new MsgDeleteCore("ScoreCore", 0);
-                TriggerM.Instance.AddMsg(sc);
+                MsgDeleteCore msgDeleteScoreCore = new MsgDeleteCore("ScoreCore", 0);
+                TriggerM.Instance.AddMsg(msgDeleteScoreCore);
             }
             else {
                 // GameCore is kept for the next round or the final score. Only ScoreCore is
@@ -194,11 +194,11 @@ namespace GameEngine.ScreenNS {
                     core.CurrentRoundIndex++;
                 }
 
-                MsgAddScreen lc = new MsgAddScreen(FTYNS.ScreenFTY.Instance.LoadingScreen(), 0);
-                TriggerM.Instance.AddMsg(lc);
+                MsgAddScreen msgLoadingScreen = new MsgAddScreen(FTYNS.ScreenFTY.Instance.LoadingScreen(), 0);
+                TriggerM.Instance.AddMsg(msgLoadingScreen);
 
-                MsgDeleteCore sc = new MsgDeleteCore("ScoreCore", 0);
-                TriggerM.Instance.AddMsg(sc);
+                MsgDeleteCore msgDeleteScoreCore = new MsgDeleteCore("ScoreCore", 0);
+                TriggerM.Instance.AddMsg(msgDeleteScoreCore);
             }
             
             // Called last so the cover is set to opaque after routing is done.
