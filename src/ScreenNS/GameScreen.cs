@@ -13,10 +13,9 @@ namespace GameEngine.ScreenNS
     class GameScreen : Screen
     {
         /// <summary>
-        /// This is the key used to look up the core in CoreM. Some methods use the "GameCore"
-        /// literal instead, so both must stay the same.
+        /// This is the key used to look up the core in CoreM.
         /// </summary>
-        public string GameCore = "GameCore";
+        public string CoreKey = "GameCore";
         private SimpleSprite popup { get; set; }
         private SimpleSprite Background { get; set; }
         
@@ -51,14 +50,13 @@ namespace GameEngine.ScreenNS
 
         public override void Initialize()
         {
-            Color darkgray = Color.Gray;
+            Color gray = Color.Gray;
             Color black = Color.Black;
             float zeroVerticalOffset = 15;
             // Y for the "Choice made:" label is three quarters of the viewport height minus 40.
             // For example, a height of 720 gives 500. Each player name goes 30 pixels below the
             // one before.
-            float Yposition = ScreenM.Viewport.Height;
-            Yposition = Yposition * 0.75f - 40;
+            float Yposition = ScreenM.Viewport.Height * 0.75f - 40;
             float offset = 100;
             base.Initialize();
 
@@ -82,7 +80,7 @@ namespace GameEngine.ScreenNS
             this.PlayersChoice.String = "Choice made:";
             this.PlayersChoice.Font = FontL.Instance.Arial20;
             this.PlayersChoice.Position = new Vector2(ScreenM.Viewport.Width / 2 - PlayersChoice.Width / 2, Yposition);
-            this.PlayersChoice.Color = darkgray;
+            this.PlayersChoice.Color = gray;
 
             this.Player1Choosed = new Text();
             this.Player1Choosed.String = Setting.Instance.P1Name;
@@ -154,14 +152,14 @@ namespace GameEngine.ScreenNS
         public override void EnterActiveState()
         {
             base.EnterActiveState();
-            // Activates the core named "GameCore" through the message queue as the screen goes
+            // Activates the core named CoreKey through the message queue as the screen goes
             // active.
-            MsgChangeCoreS msgGSPlaying = new MsgChangeCoreS("GameCore", CoreActiveS.Instance, 0); //set core active
+            MsgChangeCoreS msgGSPlaying = new MsgChangeCoreS(CoreKey, CoreActiveS.Instance, 0); //set core active
             TriggerM.Instance.AddMsg(msgGSPlaying);
         }
         public override void UpdateActiveState()
         {
-            GameCore core = ((GameCore)CoreM.Instance.GetCore(GameCore));
+            GameCore core = (GameCore)CoreM.Instance.GetCore(CoreKey);
             const float ScaleMax = 1.2f;
 
             // Timer
@@ -238,7 +236,7 @@ namespace GameEngine.ScreenNS
            
             // The popup is drawn last, so it covers everything else while the core flags it
             // active.
-            GameCore core = ((GameCore)CoreM.Instance.GetCore("GameCore"));
+            GameCore core = (GameCore)CoreM.Instance.GetCore(CoreKey);
             if (core.isPopupActive) Renderer.Instance.Draw(this.popup);
 
                       
@@ -270,7 +268,7 @@ namespace GameEngine.ScreenNS
         #region TransitionIn States
         public override void EnterTransitionInState()
         {
-            GameCore core = ((GameCore)CoreM.Instance.GetCore(GameCore));
+            GameCore core = (GameCore)CoreM.Instance.GetCore(CoreKey);
 
             // Textures and names come from the core's current round, so that round must be set
             // before this screen transitions in.
@@ -330,7 +328,7 @@ namespace GameEngine.ScreenNS
         /// </summary>
         public override void ExitTransitionOutState()
         {
-            GameCore core = ((GameCore)CoreM.Instance.GetCore("GameCore"));
+            GameCore core = (GameCore)CoreM.Instance.GetCore(CoreKey);
             if (core.goToMain == true)
             {
 
@@ -340,7 +338,7 @@ namespace GameEngine.ScreenNS
                 ScreenM.Instance.NextScreenToShowState = ScreenTransitionInS.Instance;
                 // Queued after the screen switch is requested, so the core is removed through the
                 // message queue rather than immediately.
-                MsgDeleteCore msgDelCore = new MsgDeleteCore("GameCore", 0);
+                MsgDeleteCore msgDelCore = new MsgDeleteCore(CoreKey, 0);
                 TriggerM.Instance.AddMsg(msgDelCore);
             }
             else
