@@ -36,9 +36,7 @@ namespace GameEngine.CoreNS
 		}
 		public Set GetSet(int index)
 		{
-			Set set;
-			set=SetList[index];
-			return set;
+			return SetList[index];
 		}
 		public Set GetSet(string name)
 		{

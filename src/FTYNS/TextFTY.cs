@@ -368,7 +368,7 @@ namespace GameEngine.FTYNS
             // yellow for players 1 to 4.
             text.Color = Color.Red;
             text.Font = ScoreScreen_Font;
-            text.Position = new Vector2(); ;
+            text.Position = new Vector2();
             text.String = CoreNS.Setting.Instance.P1Name + ": ";
             return text;
         }
@@ -378,10 +378,10 @@ namespace GameEngine.FTYNS
             text.Color = Color.Blue;
             // Lifts red and green by 50 on pure blue, giving (50, 50, 255), which reads better on
             // screen.
-            text.Color = new Color(text.Color.R + 50, text.Color.G + 50, (int)text.Color.B);
+            text.Color = new Color(text.Color.R + 50, text.Color.G + 50, text.Color.B);
 
             text.Font = ScoreScreen_Font;
-            text.Position = new Vector2(); ;
+            text.Position = new Vector2();
             text.String = CoreNS.Setting.Instance.P2Name + ": ";
             return text;
         }
@@ -390,7 +390,7 @@ namespace GameEngine.FTYNS
             Text text = new Text();
             text.Color = Color.Green;
             text.Font = ScoreScreen_Font;
-            text.Position = new Vector2(); ;
+            text.Position = new Vector2();
             text.String = CoreNS.Setting.Instance.P3Name + ": ";
             return text;
         }
@@ -399,7 +399,7 @@ namespace GameEngine.FTYNS
             Text text = new Text();
             text.Color = Color.LightYellow;
             text.Font = ScoreScreen_Font;
-            text.Position = new Vector2(); ;
+            text.Position = new Vector2();
             text.String = CoreNS.Setting.Instance.P4Name + ": ";
             return text;
         }

@@ -75,12 +75,10 @@ namespace GameEngine.ScreenNS
                 Vector2 extraPadding = new Vector2(60, 0);
                 // With 60 pixels of horizontal padding, a 1280 wide viewport gives bounds from X
                 // 60 with width 1160. The vertical padding is 0.
-                Rectangle bounds = new Rectangle((int)(Viewport.Bounds.Left + extraPadding.X),
-                                                 (int)(Viewport.Bounds.Top + extraPadding.Y),
-                                                 (int)(Viewport.Bounds.Width - 2 * extraPadding.X),
-                                                 (int)(Viewport.Bounds.Height - 2 * extraPadding.Y));
-
-                return bounds;
+                return new Rectangle((int)(Viewport.Bounds.Left + extraPadding.X),
+                                     (int)(Viewport.Bounds.Top + extraPadding.Y),
+                                     (int)(Viewport.Bounds.Width - 2 * extraPadding.X),
+                                     (int)(Viewport.Bounds.Height - 2 * extraPadding.Y));
             }
         }
         public Color ClearColor
