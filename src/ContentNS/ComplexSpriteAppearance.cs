@@ -39,16 +39,16 @@ namespace GameEngine.ContentNS {
         /// <summary>
         /// Duplicates are allowed. The same appearance added twice appears twice in the list.
         /// </summary>
-        public void AddSprite (SimpleSpriteAppearance spriteAppearances) {
-            SimpleSpriteAppearances.Add (spriteAppearances);
+        public void AddSprite (SimpleSpriteAppearance spriteAppearance) {
+            SimpleSpriteAppearances.Add (spriteAppearance);
         }
 
         /// <summary>
         /// Removes only the first matching entry. Removing an entry that is absent leaves the list
         /// unchanged.
         /// </summary>
-        public void RemoveSprite (SimpleSpriteAppearance spriteAppearances) {
-            SimpleSpriteAppearances.Remove (spriteAppearances);
+        public void RemoveSprite (SimpleSpriteAppearance spriteAppearance) {
+            SimpleSpriteAppearances.Remove (spriteAppearance);
         }
     }
 }

@@ -24,8 +24,7 @@ namespace GameEngine.ContentNS
 
       foreach (GameRound r in copyToDo.RoundList)
       {
-        GameRound temp = new GameRound(r);
-        this.RoundList.Add(temp);
+        this.RoundList.Add(new GameRound(r));
       }
     }
 
