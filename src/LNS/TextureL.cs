@@ -11,13 +11,13 @@ namespace GameEngine.LNS
     internal sealed class TextureL
     {
 
-        private Texture2D blanktx;
+        private Texture2D blank;
         private Texture2D cursor;
         private Texture2D cercle;
         private Texture2D rectangle;
-        private Texture2D logoAuraDivertissementtx;
-        private Texture2D logoAuraEntertainmenttx;
-        private Texture2D logoDradaNextx;
+        private Texture2D logoAuraDivertissement;
+        private Texture2D logoAuraEntertainment;
+        private Texture2D logoDradaNex;
         private Texture2D gameScreenBackground;
         private Texture2D loadingScreenBackground;
         private Texture2D mainMenuScreenBackground;
@@ -45,8 +45,8 @@ namespace GameEngine.LNS
         /// </summary>
         public Texture2D Blank
         {
-            get { return blanktx; }
-            internal set { blanktx = value; }
+            get { return blank; }
+            internal set { blank = value; }
         }
 
         public Texture2D Cursor
@@ -69,20 +69,20 @@ namespace GameEngine.LNS
 
         public Texture2D LogoAuraDivertissement
         {
-            get { return logoAuraDivertissementtx; }
-            internal set { logoAuraDivertissementtx = value; }
+            get { return logoAuraDivertissement; }
+            internal set { logoAuraDivertissement = value; }
         }
 
         public Texture2D LogoAuraEntertainment
         {
-            get { return logoAuraEntertainmenttx; }
-            internal set { logoAuraEntertainmenttx = value; }
+            get { return logoAuraEntertainment; }
+            internal set { logoAuraEntertainment = value; }
         }
 
         public Texture2D LogoDradaNex
         {
-            get { return logoDradaNextx; }
-            internal set { logoDradaNextx = value; }
+            get { return logoDradaNex; }
+            internal set { logoDradaNex = value; }
         }
 
         public Texture2D GameScreenBackground

@@ -169,8 +169,7 @@ namespace GameEngine.MsgNS
 		{
 			while(MsgsToAdd.Count > 0)
 			{
-				Msg nextMsgToProcess = MsgsToAdd.Dequeue();
-				Msgs.Enqueue(nextMsgToProcess);
+				Msgs.Enqueue(MsgsToAdd.Dequeue());
 			}
 		}
 		#endregion
