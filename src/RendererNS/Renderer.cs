@@ -166,8 +166,7 @@ namespace GameEngine.RendererNS
             // The dispatch matches on fx.ToString(), which by default is the full type name. If a
             // subclass overrides ToString, or the type is renamed or moved to another namespace,
             // the match falls to the default branch.
-            var str = fx.ToString();
-            switch(str)
+            switch(fx.ToString())
             {
                 case "GameEngine.RendererNS.NoFX" :
                     Draw(sprite, (NoFX)fx);

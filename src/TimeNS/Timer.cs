@@ -57,18 +57,14 @@ namespace GameEngine.TimeNS
         }
 
         /// <summary>
-        /// Same test as EndingTimeInMilliseconds, so a pause in progress that has not yet been
+        /// Compares against EndingTimeInMilliseconds, so a pause in progress that has not yet been
         /// ended by Continue still counts toward the wait.
         /// </summary>
         public bool IsWaitingTimeOver
         {
             get
             {
-                bool value = false;
-                double timerEnded = (StartTimeInMilliseconds + TimeToWaitInMilliseconds + TotalPausedTimeInMilliseconds);
-                value = (timerEnded <= Time.Instance.TotalElapsedTime.TotalMilliseconds);
-
-                return value;
+                return EndingTimeInMilliseconds <= Time.Instance.TotalElapsedTime.TotalMilliseconds;
             }
         }
 
