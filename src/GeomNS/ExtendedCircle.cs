@@ -75,8 +75,8 @@ namespace GameEngine.GeomNS
             Type type = obj?.GetType();
             if (type == typeof(ExtendedCircle))
             {
-                ExtendedCircle rectangle = (ExtendedCircle)obj;
-                return this == rectangle;
+                ExtendedCircle circle = (ExtendedCircle)obj;
+                return this == circle;
             }
             else
             {
@@ -103,8 +103,7 @@ namespace GameEngine.GeomNS
 
         public override bool Contains(int x, int y)
         {
-            Point pos = new Point(x, y);
-            return this.Contains(pos);
+            return this.Contains(new Point(x, y));
         }
 
         /// <summary>

@@ -115,8 +115,7 @@ namespace GameEngine.GeomNS
 
         public override bool Contains(int x, int y)
         {
-            Point point = new Point(x, y);
-            return Contains(point);
+            return Contains(new Point(x, y));
         }
         public override bool Contains(Point point)
         {

@@ -64,15 +64,15 @@ namespace GameEngine.XML
                             Set tempSet = new Set();
                             tempSet.Name = set.Name;
 
-                            Set setTest = new Set(set);
+                            Set setCopy = new Set(set);
 
-                            int count = setTest.Count();
+                            int count = setCopy.Count();
                             while (0 <= count - 1)
                             {
                                 int x = ExtendedRandom.Instance.GetRandomWithMinimumAndMaximum(0, count - 1);
-                                GameRound roundTemp = setTest.GetRound(x);
+                                GameRound roundTemp = setCopy.GetRound(x);
                                 tempSet.Add(roundTemp);
-                                setTest.Remove(roundTemp);
+                                setCopy.Remove(roundTemp);
                                 count--;
                             }
 
@@ -83,8 +83,7 @@ namespace GameEngine.XML
                             break;
 
                         case "Name":
-                            string inputName = Reader.ReadString();
-                            set.Name = inputName;
+                            set.Name = Reader.ReadString();
                             break;
 
 
@@ -137,34 +136,28 @@ namespace GameEngine.XML
                             break;
 
                         case "Sound":
-                            string inputSound = Reader.ReadString();
-                            round.SoundEffect = inputSound;
+                            round.SoundEffect = Reader.ReadString();
                             break;
 
                         // The integer maps to Choice by position: 0 A, 1 B, 2 X, 3 Y, 4 Nothing.
                         case "GoodChoice":
-                            int inputChoice = XmlConvert.ToInt32(Reader.ReadString());
-                            round.GoodAnswer = (Choice)inputChoice;
+                            round.GoodAnswer = (Choice)XmlConvert.ToInt32(Reader.ReadString());
                             break;
 
                         case "FrameA":
-                            string inputA = Reader.ReadString();
-                            round.ImageA = inputA;
+                            round.ImageA = Reader.ReadString();
                             break;
 
                         case "FrameB":
-                            string inputB = Reader.ReadString();
-                            round.ImageB = inputB;
+                            round.ImageB = Reader.ReadString();
                             break;
 
                         case "FrameX":
-                            string inputX = Reader.ReadString();
-                            round.ImageX = inputX;
+                            round.ImageX = Reader.ReadString();
                             break;
 
                         case "FrameY":
-                            string inputY = Reader.ReadString();
-                            round.ImageY = inputY;
+                            round.ImageY = Reader.ReadString();
                             break;
 
 
