@@ -30,40 +30,31 @@ namespace GameEngine.FTYNS {
 			return animation;
 		}
 		public Animation FinalScore_Win() {
-			Texture2D texture = ContentP.Instance.Animation("win");
-			return CreatePlayerWin(texture);
+			return CreatePlayerWin(ContentP.Instance.Animation("win"));
 		}
 		public Animation FinalScore_Player1Win() {
-			Texture2D texture = ContentP.Instance.Animation("Player1 Win");
-			return CreatePlayerWin(texture);
+			return CreatePlayerWin(ContentP.Instance.Animation("Player1 Win"));
 		}
 		public Animation FinalScore_Player2Win() {
-			Texture2D texture = ContentP.Instance.Animation("Player2 Win");
-			return CreatePlayerWin(texture);
+			return CreatePlayerWin(ContentP.Instance.Animation("Player2 Win"));
 		}
 		public Animation FinalScore_Player3Win() {
-			Texture2D texture = ContentP.Instance.Animation("Player3 Win");
-			return CreatePlayerWin(texture);
+			return CreatePlayerWin(ContentP.Instance.Animation("Player3 Win"));
 		}
 		public Animation FinalScore_Player4Win() {
-			Texture2D texture = ContentP.Instance.Animation("Player4 Win");
-			return CreatePlayerWin(texture);
+			return CreatePlayerWin(ContentP.Instance.Animation("Player4 Win"));
 		}
 		public Animation FinalScore_CPUEnzoWin() {
-			Texture2D texture = ContentP.Instance.Animation("CPU Enzo Win");
-			return CreatePlayerWin(texture);
+			return CreatePlayerWin(ContentP.Instance.Animation("CPU Enzo Win"));
 		}
 		public Animation FinalScore_CPUDrewWin() {
-			Texture2D texture = ContentP.Instance.Animation("CPU Drew Win");
-			return CreatePlayerWin(texture);
+			return CreatePlayerWin(ContentP.Instance.Animation("CPU Drew Win"));
 		}
 		public Animation FinalScore_CPUHeathWin() {
-			Texture2D texture = ContentP.Instance.Animation("CPU Heath Win");
-			return CreatePlayerWin(texture);
+			return CreatePlayerWin(ContentP.Instance.Animation("CPU Heath Win"));
 		}
 		public Animation FinalScore_CPUJinderWin() {
-			Texture2D texture = ContentP.Instance.Animation("CPU Jinder Win");
-			return CreatePlayerWin(texture);
+			return CreatePlayerWin(ContentP.Instance.Animation("CPU Jinder Win"));
 		}
 		/// <summary>
 		/// Every win animation shares this setup: it loops, is placed at (100, 10) and shows each
