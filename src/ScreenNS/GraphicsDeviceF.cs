@@ -40,11 +40,10 @@ namespace GameEngine.ScreenNS {
 		/// </summary>
 		public Point ScreenResolution {
 			get {
-				Point point = new Point { 
+				return new Point { 
 					X = GraphicsAdapter.DefaultAdapter.CurrentDisplayMode.Width, 
 					Y = GraphicsAdapter.DefaultAdapter.CurrentDisplayMode.Height 
 				};
-				return point;
 			}
 		}
 		/// <summary>

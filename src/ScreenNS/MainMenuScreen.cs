@@ -44,10 +44,9 @@ namespace GameEngine.ScreenNS
         public override void EnterActiveState()
         {
            
-            Song song = SongL.Instance.IntroSong;
             // Entering the menu starts the intro song and switches the menu core on through the
             // message queue, not by a direct call.
-            MediaPlayerF.Instance.PlaySong(song);
+            MediaPlayerF.Instance.PlaySong(SongL.Instance.IntroSong);
 
             MsgChangeCoreS msgChangeCore = new MsgChangeCoreS(CoreKey, CoreActiveS.Instance, 0);
             TriggerM.Instance.AddMsg(msgChangeCore);
