@@ -124,13 +124,13 @@ namespace GameEngine.ScreenNS
         }
         private void UpdatePlayers()
         {
-            var core = Setting.Instance;
+            var setting = Setting.Instance;
             var text = TextFTY.Instance;
 
-            content.P1Name.String = core.P1Name;
-            content.P2Name.String = core.P2Name;
-            content.P3Name.String = core.P3Name;
-            content.P4Name.String = core.P4Name;
+            content.P1Name.String = setting.P1Name;
+            content.P2Name.String = setting.P2Name;
+            content.P3Name.String = setting.P3Name;
+            content.P4Name.String = setting.P4Name;
 
 
             content.P1Control = text.NewGameSettingScreen_PlayerControl1();

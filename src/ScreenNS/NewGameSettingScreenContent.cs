@@ -50,8 +50,7 @@ namespace GameEngine.ScreenNS
         }
         private void LoadContent()
         {
-            // The double assignment to Background has the same effect as a single one.
-            Background = Background = SpriteFTY.Instance.NewGameSettingScreenBackground();
+            Background = SpriteFTY.Instance.NewGameSettingScreenBackground();
 
             NewGameOptionsLine = TextFTY.Instance.NewGameSettingScreen_NewGameOptionLine();
                         
