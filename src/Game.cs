@@ -85,10 +85,10 @@ namespace GameEngine
         /// </summary>
         void UpdatePlayerNames()
         {
-            bool isP1Human = false;
-            bool isP2Human = false;
-            bool isP3Human = false;
-            bool isP4Human = false;
+            bool isP1SignedIn = false;
+            bool isP2SignedIn = false;
+            bool isP3SignedIn = false;
+            bool isP4SignedIn = false;
 
             Setting setting = Setting.Instance;
             foreach (SignedInGamer signedInGamer in Gamer.SignedInGamers)
@@ -101,7 +101,7 @@ namespace GameEngine
                         setting.P4Name = setting.AI4Name;
                     // Marks the slot as signed in, even when an AI name was used, so the default
                     // name below does not overwrite it.
-                    isP4Human = true;
+                    isP4SignedIn = true;
                 }
                 if (signedInGamer.PlayerIndex == PlayerIndex.Three)
                 {
@@ -109,7 +109,7 @@ namespace GameEngine
                         setting.P3Name = signedInGamer.Gamertag;
                     else
                         setting.P3Name = setting.AI3Name;
-                    isP3Human = true;
+                    isP3SignedIn = true;
                 }
                 if (signedInGamer.PlayerIndex == PlayerIndex.Two)
                 {
@@ -117,7 +117,7 @@ namespace GameEngine
                         setting.P2Name = signedInGamer.Gamertag;
                     else
                         setting.P2Name = setting.AI2Name;
-                    isP2Human = true;
+                    isP2SignedIn = true;
                 }
                 if (signedInGamer.PlayerIndex == PlayerIndex.One)
                 {
@@ -125,15 +125,15 @@ namespace GameEngine
                         setting.P1Name = signedInGamer.Gamertag;
                     else
                         setting.P1Name = setting.AI1Name;
-                    isP1Human = true;
+                    isP1SignedIn = true;
                 }
             }
 
             // Slots with nobody signed in fall back to their default names.
-            if (!isP1Human) setting.P1Name = setting.DP1Name;
-            if (!isP2Human) setting.P2Name = setting.DP2Name;
-            if (!isP3Human) setting.P3Name = setting.DP3Name;
-            if (!isP4Human) setting.P4Name = setting.DP4Name;
+            if (!isP1SignedIn) setting.P1Name = setting.DP1Name;
+            if (!isP2SignedIn) setting.P2Name = setting.DP2Name;
+            if (!isP3SignedIn) setting.P3Name = setting.DP3Name;
+            if (!isP4SignedIn) setting.P4Name = setting.DP4Name;
         }
     }
 }
