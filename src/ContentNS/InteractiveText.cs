@@ -10,10 +10,9 @@ namespace GameEngine.ContentNS {
 		/// </summary>
 		public Rectangle BoundingRectangle {
 			get {
-				Rectangle rectangle = new Rectangle( (int)Position.X, (int)Position.Y,
+				return new Rectangle( (int)Position.X, (int)Position.Y,
 													 (int)Font.MeasureString( String ).X,
 													 (int)Font.MeasureString( String ).Y );
-				return rectangle;
 			}
 		}
 		public event EventHandler<EventArgs> Selected;
