@@ -402,15 +402,10 @@ namespace GameEngine.ScreenNS
         {
             GameCore game = (GameCore)CoreM.Instance.GetCore("GameCore");
 
-            string P1score = game.PlayerOneScore.ToString();
-            string P2score = game.PlayerTwoScore.ToString();
-            string P3score = game.PlayerThreeScore.ToString();
-            string P4score = game.PlayerFourScore.ToString();
-
-            this.Player1Score.String = P1score;
-            this.Player2Score.String = P2score;
-            this.Player3Score.String = P3score;
-            this.Player4Score.String = P4score;
+            this.Player1Score.String = game.PlayerOneScore.ToString();
+            this.Player2Score.String = game.PlayerTwoScore.ToString();
+            this.Player3Score.String = game.PlayerThreeScore.ToString();
+            this.Player4Score.String = game.PlayerFourScore.ToString();
         }
 
         private void InitializePointsText()
@@ -450,9 +445,7 @@ namespace GameEngine.ScreenNS
         /// </summary>
         public override void EnterActiveState()
         {
-            Microsoft.Xna.Framework.Media.Song MenuThemeSong = SongL.Instance.EndingSong;
-
-            MediaPlayerF.Instance.PlaySong(MenuThemeSong);
+            MediaPlayerF.Instance.PlaySong(SongL.Instance.EndingSong);
 
             // Add The Core Of Final Score Screen
             MsgChangeCoreS msg = new MsgChangeCoreS("FinalScoreCore",
