@@ -42,8 +42,8 @@ namespace GameEngine.ScreenNS {
 
             // Activates ScoreCore with no delay, so the points-earned values are set before the
             // screen reads them.
-            MsgChangeCoreS resetMsg = new MsgChangeCoreS("ScoreCore", CoreActiveS.Instance, 0);
-            TriggerM.Instance.AddMsg(resetMsg);
+            MsgChangeCoreS msgChangeCore = new MsgChangeCoreS("ScoreCore", CoreActiveS.Instance, 0);
+            TriggerM.Instance.AddMsg(msgChangeCore);
 
             base.EnterActiveState();
         }
@@ -104,9 +104,8 @@ namespace GameEngine.ScreenNS {
                 Renderer.Instance.Draw(content.PointsEarned4);
             }
 
-            ScoreCore core = (ScoreCore)CoreM.Instance.GetCore("ScoreCore");
             // The popup is drawn last so it appears above all score content.
-            if (core.isPopupActive) Renderer.Instance.Draw(popup);
+            if (score.isPopupActive) Renderer.Instance.Draw(popup);
         }
 
         public override void ExitActiveState() {
